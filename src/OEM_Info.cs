@@ -78,6 +78,45 @@ public class Galralix_ToolsItem : System.IDisposable
         this.m_IsDataDamaged = false;
     }
     /// <summary>
+    /// 解析TOOL_CFG.ini工装行：NO.工装ID,地址,产品数，每个产品再跟 ,使能,在线,产品ID,起始角度,设备ID
+    /// </summary>
+    public void LoadData(string Line)
+    {
+        this.Reset();
+        string[] ArrayStr = Line.Trim().Substring(3).Split(',');
+        int Count;
+        // 字段不足或数字无法解析即为损坏，使能数保持0，对话框不显示该工装
+        if (ArrayStr.Length < 3 || !int.TryParse(ArrayStr[0], out this.m_Tools_ID) || !int.TryParse(ArrayStr[1], out this.m_Tools_Address)
+            || !int.TryParse(ArrayStr[2], out Count) || ArrayStr.Length < 3 + 5 * Count)
+        {
+            this.m_IsDataDamaged = true;
+            return;
+        }
+        int Enabled, Online, Product_Enabled = 0;
+        float Angle;
+        for (int i = 0; i < Count; i++)
+        {
+            int n = 3 + 5 * i;
+            if (!int.TryParse(ArrayStr[n], out Enabled) || !int.TryParse(ArrayStr[n + 1], out Online)
+                || !float.TryParse(ArrayStr[n + 3], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out Angle))
+            {
+                this.m_IsDataDamaged = true;
+                return;
+            }
+            this.m_List_Product_Enabled.Add(Enabled);
+            this.m_List_Product_Online.Add(Online);
+            this.m_List_Product_ID.Add(ArrayStr[n + 2].Trim());
+            this.m_List_Angle_Start.Add(Angle);
+            this.m_ListStr_Device_ID.Add(ArrayStr[n + 4].Trim());
+            if (Enabled == 1)
+            {
+                Product_Enabled++;
+            }
+        }
+        this.m_Product_Count = Count;
+        this.m_Product_Enabled = Product_Enabled;
+    }
+    /// <summary>
     /// 释放
     /// </summary>      
     protected virtual void Dispose(bool e)
@@ -232,6 +271,37 @@ public class Galralix_AlgorithmItem : System.IDisposable
         this.m_List_Factor = new List<float>();
         this.m_List_Threshold = new List<float>();
         this.m_IsDataDamaged = false;
+    }
+    /// <summary>
+    /// 解析计算公式：行以@GalralixSeparator@分隔，每行 温度值1@Galralix@温度值2@Galralix@放大系数@Galralix@阈值
+    /// </summary>
+    public void LoadData()
+    {
+        this.m_List_Temperature_Min = new List<float>();
+        this.m_List_Temperature_Max = new List<float>();
+        this.m_List_Factor = new List<float>();
+        this.m_List_Threshold = new List<float>();
+        this.m_IsDataDamaged = false;
+        foreach (string Row in this.m_AlgorithContent.Split(new string[] { "@GalralixSeparator@" }, System.StringSplitOptions.None))
+        {
+            string[] ArrayStr = Row.Split(new string[] { "@Galralix@" }, System.StringSplitOptions.None);
+            float[] ArrayValue = new float[4];
+            bool IsValid = (ArrayStr.Length == 4);
+            for (int i = 0; IsValid && i < 4; i++)
+            {
+                IsValid = float.TryParse(ArrayStr[i], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out ArrayValue[i]);
+            }
+            // 不是四个数的行不计入
+            if (!IsValid)
+            {
+                this.m_IsDataDamaged = true;
+                continue;
+            }
+            this.m_List_Temperature_Min.Add(ArrayValue[0]);
+            this.m_List_Temperature_Max.Add(ArrayValue[1]);
+            this.m_List_Factor.Add(ArrayValue[2]);
+            this.m_List_Threshold.Add(ArrayValue[3]);
+        }
     }
     /// <summary>
     /// 释放

@@ -6,6 +6,8 @@ using NPOI.HPSF;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 namespace Galralix_PG_SSSC_Server
 {
@@ -409,7 +411,17 @@ namespace Galralix_PG_SSSC_Server
                                                                                             bool flag38 = dataGridView.Columns[n].HeaderCell.Value.ToString() == "TestDataName2";
                                                                                             if (flag38)
                                                                                             {
-                                                                                                list.Add(false);
+                                                                                                if (flag8)
+                                                                                                {
+                                                                                                    list.Add(false);
+                                                                                                }
+                                                                                                else
+                                                                                                {
+                                                                                                    sheet2.SetColumnWidth(num2, 4096);
+                                                                                                    num2++;
+                                                                                                    num++;
+                                                                                                    list.Add(true);
+                                                                                                }
                                                                                             }
                                                                                             else
                                                                                             {
@@ -752,6 +764,23 @@ namespace Galralix_PG_SSSC_Server
                 }
             }
             return num;
+        }
+
+        /// <summary>
+        /// 计数列在每一行都为0或空时返回true，导出时隐藏该组的名称列和数据列
+        /// </summary>
+        public bool IsDataCount_ZeroValue(DataGridView dataGridView, int ColIndex, string ColName, string ColName2)
+        {
+            for (int i = 0; i < dataGridView.RowCount; i++)
+            {
+                object Value = dataGridView.Rows[i].Cells[ColIndex].Value;
+                string ValueStr = (Value == null) ? "" : Value.ToString().Trim();
+                if (ValueStr != "" && ValueStr != "0")
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         /// <summary>

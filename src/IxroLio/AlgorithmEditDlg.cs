@@ -124,6 +124,27 @@ namespace IxroLio
 			}
 		}
 
+		/// <summary>
+		/// 用输入内容新建算法替换选中行的算法（不改动原列表中的对象），并更新该行名称和备注
+		/// </summary>
+		private void OnBtnModify(object sender, EventArgs e)
+		{
+			if (this.m_Index_Lvw_Algorithm >= 0 && this.IsValidData_Control(true))
+			{
+				Galralix_AlgorithmItem galralix_AlgorithmItem = new Galralix_AlgorithmItem();
+				galralix_AlgorithmItem.m_AlgorithmName = this.TxtAlgorithmName.Text.Trim();
+				galralix_AlgorithmItem.m_Note = this.TxtNote.Text.Trim();
+				string text = this.TxtAlgorithmContent.Text.Trim();
+				galralix_AlgorithmItem.m_AlgorithContent_Show = text;
+				text = text.Replace(",", "@Galralix@");
+				galralix_AlgorithmItem.m_AlgorithContent = text.Replace("\r\n", "@GalralixSeparator@");
+				galralix_AlgorithmItem.LoadData();
+				this.m_List_Galralix_AlgorithmItem_New[this.m_Index_Lvw_Algorithm] = galralix_AlgorithmItem;
+				this.Lvw_Algorithm.Items[this.m_Index_Lvw_Algorithm].SubItems[1].Text = galralix_AlgorithmItem.m_AlgorithmName;
+				this.Lvw_Algorithm.Items[this.m_Index_Lvw_Algorithm].SubItems[2].Text = galralix_AlgorithmItem.m_Note;
+			}
+		}
+
 		private void OnBtnDelete(object sender, EventArgs e)
 		{
 			// The ListView rows and m_List_Galralix_AlgorithmItem_New must stay aligned index for
@@ -149,6 +170,33 @@ namespace IxroLio
 						this.Lvw_Algorithm.Items[i].SubItems[0].Text = string.Format("{0}", num);
 					}
 				}
+			}
+		}
+
+		/// <summary>
+		/// 与温漂设置对话框相同：行变化时记录并高亮该行，显示其名称、备注和算法内容
+		/// </summary>
+		private void OnItemSelectionChanged_Lvw_Algorithm(object sender, ListViewItemSelectionChangedEventArgs e)
+		{
+			if (this.m_Index_Lvw_Algorithm != e.ItemIndex)
+			{
+				this.m_Index_Lvw_Algorithm = e.ItemIndex;
+				for (int i = 0; i < this.Lvw_Algorithm.Items.Count; i++)
+				{
+					if (i == this.m_Index_Lvw_Algorithm)
+					{
+						this.Lvw_Algorithm.Items[i].ForeColor = SystemColors.HighlightText;
+						this.Lvw_Algorithm.Items[i].BackColor = SystemColors.Highlight;
+					}
+					else
+					{
+						this.Lvw_Algorithm.Items[i].ForeColor = SystemColors.WindowText;
+						this.Lvw_Algorithm.Items[i].BackColor = SystemColors.Control;
+					}
+				}
+				this.TxtAlgorithmName.Text = this.m_List_Galralix_AlgorithmItem_New[this.m_Index_Lvw_Algorithm].m_AlgorithmName;
+				this.TxtNote.Text = this.m_List_Galralix_AlgorithmItem_New[this.m_Index_Lvw_Algorithm].m_Note;
+				this.TxtAlgorithmContent.Text = this.m_List_Galralix_AlgorithmItem_New[this.m_Index_Lvw_Algorithm].m_AlgorithContent_Show;
 			}
 		}
 
@@ -201,6 +249,38 @@ namespace IxroLio
 		private void OnBtnCancel(object sender, EventArgs e)
 		{
 			base.DialogResult = DialogResult.Cancel;
+		}
+
+		/// <summary>
+		/// 名称不能为空且不能与其他行重复，算法每行须为四个数；IsModify为true时不与选中行比较
+		/// </summary>
+		private bool IsValidData_Control(bool IsModify)
+		{
+			this.errorProvider1.Clear();
+			string name = this.TxtAlgorithmName.Text.Trim();
+			if (name == "")
+			{
+				this.SetErrorDisplay(this.TxtAlgorithmName, "名称" + "：" + "数据不能为空！");
+				return false;
+			}
+			// 按OnBtnAdd的存储格式解析，空内容或任一行不是四个数即无效
+			Galralix_AlgorithmItem galralix_AlgorithmItem = new Galralix_AlgorithmItem();
+			galralix_AlgorithmItem.m_AlgorithContent = this.TxtAlgorithmContent.Text.Trim().Replace(",", "@Galralix@").Replace("\r\n", "@GalralixSeparator@");
+			galralix_AlgorithmItem.LoadData();
+			if (galralix_AlgorithmItem.m_IsDataDamaged)
+			{
+				this.SetErrorDisplay(this.TxtAlgorithmContent, "算法" + "：" + "每行须为 温度值1,温度值2,放大系数,阈值 四个数！");
+				return false;
+			}
+			for (int i = 0; i < this.m_List_Galralix_AlgorithmItem_New.Count; i++)
+			{
+				if ((!IsModify || i != this.m_Index_Lvw_Algorithm) && this.m_List_Galralix_AlgorithmItem_New[i].m_AlgorithmName == name)
+				{
+					this.SetErrorDisplay(this.TxtAlgorithmName, "名称" + "：" + "该名称已存在！");
+					return false;
+				}
+			}
+			return true;
 		}
 
 		private void SetErrorDisplay(TextBox TextBoxParam, string ErrorMsg)

@@ -153,7 +153,7 @@ namespace IxroLio
                 {
                     string TableName = m_Galralix_List_TableName_TI[TableIndex];
                     int[] ArrayColIndex = IA2AI(ColCount, ArrayColIndexIA);
-                    string[] ArrayDataStr = Array2StrArray(ColCount, ArrayDataStrCCA);
+                    string[] ArrayDataStr = CCA2AS(ColCount, ArrayDataStrCCA);
 
                     if (TableName.Trim() == "")
                     {
@@ -221,9 +221,9 @@ namespace IxroLio
         {
             try
             {
-                string TableName = ConstCC2S(TableNameCC);
+                string TableName = CC2S(TableNameCC);
                 int[] ArrayColIndex = IA2AI(ColCount, ArrayColIndexIA);
-                string[] ArrayDataStr = Array2StrArray(ColCount, ArrayDataStrCCA);
+                string[] ArrayDataStr = CCA2AS(ColCount, ArrayDataStrCCA);
 
                 if (TableName.Trim() == "")
                 {
@@ -289,7 +289,7 @@ namespace IxroLio
         {
             try
             {
-                string TableName = ConstCC2S(TableNameCC);
+                string TableName = CC2S(TableNameCC);
 
                 if (TableName.Trim() == "")
                 {
@@ -327,10 +327,10 @@ namespace IxroLio
         {
             try
             {
-                string TableName = ConstCC2S(TableNameCC);
-                string[] ArrayColName = Array2StrArray(ColCount, ArrayColNameCCA);
+                string TableName = CC2S(TableNameCC);
+                string[] ArrayColName = CCA2AS(ColCount, ArrayColNameCCA);
                 int[] ArrayColType = IA2AI(ColCount, ArrayColTypeIA);
-                string[] ArrayDataStr = Array2StrArray(ColCount, ArrayDataStrCCA);
+                string[] ArrayDataStr = CCA2AS(ColCount, ArrayDataStrCCA);
 
                 if (TableName.Trim() == "")
                 {
@@ -386,10 +386,10 @@ namespace IxroLio
         {
             try
             {
-                string TableName = ConstCC2S(TableNameCC);
-                string[] ArrayColName = Array2StrArray(ColCount, ArrayColNameCCA);
+                string TableName = CC2S(TableNameCC);
+                string[] ArrayColName = CCA2AS(ColCount, ArrayColNameCCA);
                 IxroLio_DataType[] ArrayColType =  DTA2ADT(ColCount, ArrayColTypeDTA);
-                string[] ArrayDataStr = Array2StrArray(ColCount, ArrayDataStrCCA);
+                string[] ArrayDataStr = CCA2AS(ColCount, ArrayDataStrCCA);
 
                 if (TableName.Trim() == "")
                 {
@@ -445,9 +445,9 @@ namespace IxroLio
         {
             try
             {
-                string TableName = ConstCC2S(TableNameCC);
-                string ColName = ConstCC2S(ColNameCC);
-                string ColDataStr = ConstCC2S(ColDataStrCC);
+                string TableName = CC2S(TableNameCC);
+                string ColName = CC2S(ColNameCC);
+                string ColDataStr = CC2S(ColDataStrCC);
 
                 if (TableName.Trim() == "")
                 {
@@ -485,9 +485,9 @@ namespace IxroLio
         {
             try
             {
-                string TableName = ConstCC2S(TableNameCC);
-                string ColName = ConstCC2S(ColNameCC);
-                string ColDataStr = ConstCC2S(ColDataStrCC);
+                string TableName = CC2S(TableNameCC);
+                string ColName = CC2S(ColNameCC);
+                string ColDataStr = CC2S(ColDataStrCC);
 
                 if (TableName.Trim() == "")
                 {
@@ -526,8 +526,8 @@ namespace IxroLio
         {
             try
             {
-                string TableName = ConstCC2S(TableNameCC);
-                string SQLStr = ConstCC2S(SQLStrCC);
+                string TableName = CC2S(TableNameCC);
+                string SQLStr = CC2S(SQLStrCC);
 
                 if (TableName.Trim() == "")
                 {
@@ -572,7 +572,7 @@ namespace IxroLio
                 {
                     string TableName = m_Galralix_List_TableName_TI[TableIndex];
                     int[] ArrayColIndex = IA2AI(ColCount, ArrayColIndexIA);
-                    string[] ArrayDataStr = Array2StrArray(ColCount, ArrayDataStrCCA);
+                    string[] ArrayDataStr = CCA2AS(ColCount, ArrayDataStrCCA);
 
                     if (TableName.Trim() == "")
                     {
@@ -642,9 +642,9 @@ namespace IxroLio
             DataTableParam = new DataTable();
             try
             {
-                string TableName = ConstCC2S(TableNameCC);
+                string TableName = CC2S(TableNameCC);
                 int[] ArrayColIndex = IA2AI(ColCount, ArrayColIndexIA);
-                string[] ArrayDataStr = Array2StrArray(ColCount, ArrayDataStrCCA);
+                string[] ArrayDataStr = CCA2AS(ColCount, ArrayDataStrCCA);
 
                 if (TableName.Trim() == "")
                 {
@@ -712,7 +712,7 @@ namespace IxroLio
             DataTableParam = new DataTable();
             try
             {
-                string TableName = ConstCC2S(TableNameCC);
+                string TableName = CC2S(TableNameCC);
 
                 if (TableName.Trim() == "")
                 {

@@ -26,11 +26,11 @@ namespace IxroLio
 
             try
             {
-                string TableName = PointerChar2String(TableNameCC);
+                string TableName = CC2S(TableNameCC);
 
-                string[] ArrayColName = ArrayCC2ArrayString(ColCount, ArrayColNameCCA);
+                string[] ArrayColName = CCA2AS(ColCount, ArrayColNameCCA);
                 int[] ArrayColType = IA2AI(ColCount, ArrayColTypeIA);
-                string[] ArrayDataStr = ArrayCC2ArrayString(ColCount, ArrayDataStrCCA);
+                string[] ArrayDataStr = CCA2AS(ColCount, ArrayDataStrCCA);
 
                 if (TableName.Trim() == "")
                 {
@@ -105,11 +105,11 @@ namespace IxroLio
 
             try
             {
-                string TableName = PointerChar2String(TableNameCC);
+                string TableName = CC2S(TableNameCC);
 
-                string[] ArrayColName = ArrayCC2ArrayString(ColCount, ArrayColNameCCA);
+                string[] ArrayColName = CCA2AS(ColCount, ArrayColNameCCA);
                 IxroLio_DataType[] ArrayColType = DTA2ADT(ColCount, ArrayColTypeDTA);
-                string[] ArrayDataStr = ArrayCC2ArrayString(ColCount, ArrayDataStrCCA);
+                string[] ArrayDataStr = CCA2AS(ColCount, ArrayDataStrCCA);
 
                 if (TableName.Trim() == "")
                 {
@@ -181,9 +181,9 @@ namespace IxroLio
 
             try
             {
-                string TableName = PointerChar2String(TableNameCC);
-                string ColName = PointerChar2String(ColNameCC);
-                string ColDataStr = PointerChar2String(ColDataStrCC);
+                string TableName = CC2S(TableNameCC);
+                string ColName = CC2S(ColNameCC);
+                string ColDataStr = CC2S(ColDataStrCC);
 
                 if (TableName.Trim() == "")
                 {
@@ -231,9 +231,9 @@ namespace IxroLio
 
             try
             {
-                string TableName = PointerChar2String(TableNameCC);
-                string ColName = PointerChar2String(ColNameCC);
-                string ColDataStr = PointerChar2String(ColDataStrCC);
+                string TableName = CC2S(TableNameCC);
+                string ColName = CC2S(ColNameCC);
+                string ColDataStr = CC2S(ColDataStrCC);
 
                 if (TableName.Trim() == "")
                 {
@@ -279,8 +279,8 @@ namespace IxroLio
 
             try
             {
-                string TableName = PointerChar2String(TableNameCC);
-                string SQLStr = PointerChar2String(SQLStrCC);
+                string TableName = CC2S(TableNameCC);
+                string SQLStr = CC2S(SQLStrCC);
 
                 if (TableName.Trim() == "")
                 {

@@ -493,7 +493,7 @@ namespace IxroLio
         {
             try
             {
-                string TableName = gp(TableNameCC);
+                string TableName = CC2S(TableNameCC);
                 SqlCommand ExeSqlCommand = new SqlCommand();
                 ExeSqlCommand.Connection = m_Galralix_SqlConnection;
 
@@ -602,7 +602,7 @@ namespace IxroLio
             ItemCount = -1;
             try
             {
-                string TableName = gp(TableNameCC);
+                string TableName = CC2S(TableNameCC);
                 //表名的指针不能为空，必须是有名字的
                 if (TableName.Trim() == "")
                 {
@@ -857,7 +857,7 @@ namespace IxroLio
 
         public unsafe void SetSeparatorEx(char* SeparatorParamCC)
         {
-            string Separator = gp(SeparatorParamCC);
+            string Separator = CC2S(SeparatorParamCC);
             Separator = Separator.Trim();
             m_Galralix_Separator = Separator;
             m_Galralix_ArraySeparator[0] = Separator;
@@ -908,6 +908,7 @@ namespace IxroLio
                 for (int j = 0; j < DataTableParam.Rows.Count; j++)
                 {
                     IxroLio_TableInformation TIParam = new IxroLio_TableInformation();
+                    TIParam.SetSeparator(m_Galralix_Separator);
                     TIParam.LoadData(DataTableParam.Rows[j]);
                     this.m_Galralix_List_TableInformation.Add(TIParam);
                     this.m_Galralix_List_TableName_TI.Add(TIParam.m_TableName);

@@ -5,6 +5,9 @@ using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using NPOI.SS.UserModel;
+using NPOI.HSSF.UserModel;
+using NPOI.XSSF.UserModel;
 
 namespace IxroLio
 {
@@ -128,6 +131,36 @@ namespace IxroLio
                 this.m_Galralix_LastError = exception.Message.ToString();
             }
             return str;
+        }
+
+        // char* 位置传入的是以0结尾的UTF-8字节串
+        public unsafe string CC2S_UTF8(char* CC)
+        {
+            string str = "";
+            try
+            {
+                byte* pByte = (byte*)CC;
+                int Length = 0;
+                while (pByte[Length] != 0)
+                {
+                    Length++;
+                }
+                str = System.Text.Encoding.UTF8.GetString(pByte, Length);
+                return str;
+            }
+            catch (Exception exception)
+            {
+                this.m_Galralix_LastError = exception.Message.ToString();
+            }
+            return str;
+        }
+
+        // 数值列写入SQL的值，空或非数值文本为0
+        public double GetDoubleFromStr(string Str)
+        {
+            double Value = 0;
+            double.TryParse(Str, out Value);
+            return Value;
         }
 
         public unsafe string CCToStr(char* CC)
@@ -405,6 +438,14 @@ namespace IxroLio
             return list;
         }
 
+        // 产品编号以yyMMdd日期开头，如1806260001为2018-06-26
+        public bool GetDateFromProID(string ProIDStr, ref DateTime DateParam)
+        {
+            return ProIDStr != null && ProIDStr.Length >= 6
+                && DateTime.TryParseExact(ProIDStr.Substring(0, 6), "yyMMdd", System.Globalization.CultureInfo.InvariantCulture,
+                                          System.Globalization.DateTimeStyles.None, out DateParam);
+        }
+
         public bool GetDateStrFromProID(string ProIDStr, ref string DateStr)
         {
             DateStr = "";
@@ -537,6 +578,175 @@ namespace IxroLio
             string templatePath = this.CC2S(TemplateFullPath);
             string fullPath = this.CC2S(FileFullPath);
             this.ExportTemperatureDriftData(templatePath, fullPath);
+        }
+
+        public bool ExportTemperatureDriftData(string TemplateFullPath, string FileFullPath)
+        {
+            if (this.m_Galralix_List_ServerData_Dot.Count < 1)
+            {
+                this.m_Galralix_LastError = "The DataList Is Null !";
+                return false;
+            }
+            try
+            {
+                // 逐条计算温漂数据，并记录所在分单
+                List<Galralix_TemperatureDriftData_Dot> listDot = new List<Galralix_TemperatureDriftData_Dot>();
+                List<int> listSubOrder = new List<int>();
+                int countMax = 0;
+                foreach (Galralix_ServerData_Dot item in this.m_Galralix_List_ServerData_Dot)
+                {
+                    int n = this.GetIndex_SubOrder(item.m_ProductID.Trim());
+                    Galralix_TemperatureDriftData_Dot dot = this.GetTemperatureDriftData(item, n);
+                    listDot.Add(dot);
+                    listSubOrder.Add(n);
+                    countMax = Math.Max(countMax, dot.m_List_CalculateWay.Count);
+                }
+
+                IWorkbook workbook;
+                ISheet sheet;
+                int rowIndex;
+                if (this.m_ExportType == 0)
+                {
+                    // 0：按模板导出，追加到模板首个工作表已用行之后
+                    using (FileStream fs = new FileStream(TemplateFullPath, FileMode.Open, FileAccess.Read))
+                    {
+                        workbook = Path.GetExtension(TemplateFullPath).ToLower() == ".xlsx" ? (IWorkbook)new XSSFWorkbook(fs) : new HSSFWorkbook(fs);
+                    }
+                    sheet = workbook.GetSheetAt(0);
+                    rowIndex = sheet.LastRowNum + 1;
+                }
+                else
+                {
+                    // 1：计算后导出，新建工作簿并写表头
+                    workbook = Path.GetExtension(FileFullPath).ToLower() == ".xlsx" ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
+                    sheet = workbook.CreateSheet("TemperatureDrift");
+                    List<string> header = new List<string> { "日期", "时间", "通道", "产品编号", "产品型号", "定单号", "测量轴", "检验结果" };
+                    for (int i = 1; i <= countMax; i++)
+                    {
+                        header.AddRange(new string[] { "计算方式" + i, "计算值" + i, "超限标志" + i });
+                    }
+                    header.Add("备注");
+                    IRow headerRow = sheet.CreateRow(0);
+                    for (int c = 0; c < header.Count; c++)
+                    {
+                        headerRow.CreateCell(c).SetCellValue(header[c]);
+                    }
+                    rowIndex = 1;
+                }
+
+                for (int k = 0; k < listDot.Count; k++)
+                {
+                    Galralix_TemperatureDriftData_Dot dot = listDot[k];
+                    int n = listSubOrder[k];
+                    IRow row = sheet.CreateRow(rowIndex + k);
+                    string[] texts = { dot.m_DateStr, dot.m_TimeStr, dot.m_Channel, dot.m_ProductID, n < 0 ? "" : this.m_List_ProductModel[n], n < 0 ? "" : this.m_List_OrderID[n], dot.m_AxisName, dot.m_TestResult };
+                    for (int c = 0; c < texts.Length; c++)
+                    {
+                        row.CreateCell(c).SetCellValue(texts[c]);
+                    }
+                    for (int i = 0; i < dot.m_List_CalculateWay.Count; i++)
+                    {
+                        row.CreateCell(8 + 3 * i).SetCellValue(dot.m_List_CalculateWay[i]);
+                        // 缺少温度点时计算值留空
+                        if (dot.m_List_CalculateData_Str[i] != "")
+                        {
+                            row.CreateCell(9 + 3 * i).SetCellValue(double.Parse(dot.m_List_CalculateData_Str[i], CultureInfo.InvariantCulture));
+                        }
+                        row.CreateCell(10 + 3 * i).SetCellValue(dot.m_List_Flag_DataOverThreshold[i]);
+                    }
+                    row.CreateCell(8 + 3 * countMax).SetCellValue(dot.m_Note);
+                }
+
+                using (FileStream fs = new FileStream(FileFullPath, FileMode.Create, FileAccess.Write))
+                {
+                    workbook.Write(fs);
+                }
+                return true;
+            }
+            catch (Exception exception)
+            {
+                this.m_Galralix_LastError = exception.Message.ToString();
+                return false;
+            }
+        }
+
+        // 产品所在分单 (0~3)，未分配时返回 -1
+        private int GetIndex_SubOrder(string ProductID)
+        {
+            List<Galralix_ToolsItem>[] listTools = { this.m_List_Galralix_ToolsItem_1, this.m_List_Galralix_ToolsItem_2, this.m_List_Galralix_ToolsItem_3, this.m_List_Galralix_ToolsItem_4 };
+            for (int n = 0; n < listTools.Length; n++)
+            {
+                foreach (Galralix_ToolsItem tools in listTools[n])
+                {
+                    for (int i = 0; i < tools.m_List_Product_ID.Count; i++)
+                    {
+                        if (tools.m_List_Product_Enabled[i] == 1 && tools.m_List_Product_ID[i] == ProductID)
+                        {
+                            return n;
+                        }
+                    }
+                }
+            }
+            return -1;
+        }
+
+        // 由测试数据生成温漂数据：温度取测试数据1的名称，原始数据取其数值，按分单所选算法计算
+        private Galralix_TemperatureDriftData_Dot GetTemperatureDriftData(Galralix_ServerData_Dot ItemParam, int SubOrderIndex)
+        {
+            Galralix_TemperatureDriftData_Dot dot = new Galralix_TemperatureDriftData_Dot();
+            dot.m_DateTime = ItemParam.m_DateTime;
+            dot.m_DateStr = ItemParam.m_DateTime.ToString("yyyy-MM-dd");
+            dot.m_TimeStr = ItemParam.m_DateTime.ToString("HH:mm:ss");
+            dot.m_Channel = ItemParam.m_Channel;
+            dot.m_ProductID = ItemParam.m_ProductID;
+            dot.m_AxisName = string.Join(",", ItemParam.m_AxisName);
+            dot.m_TestResult = ItemParam.m_TestResult;
+            dot.m_Note = ItemParam.m_Note;
+            dot.m_List_Temperature.AddRange(ItemParam.m_TestDataName1);
+            dot.m_List_OriginalData.AddRange(ItemParam.m_TestDataData1);
+
+            if (SubOrderIndex < 0 || this.m_List_Index_AlgorithmItem[SubOrderIndex] < 0 || this.m_List_Index_AlgorithmItem[SubOrderIndex] >= this.m_List_Galralix_AlgorithmItem.Count)
+            {
+                return dot;
+            }
+            Galralix_AlgorithmItem algorithm = this.m_List_Galralix_AlgorithmItem[this.m_List_Index_AlgorithmItem[SubOrderIndex]];
+            algorithm.LoadData();
+            for (int i = 0; i < algorithm.m_List_Factor.Count; i++)
+            {
+                float a, b;
+                dot.m_List_CalculateWay.Add(string.Format(CultureInfo.InvariantCulture, "{0}~{1}", algorithm.m_List_Temperature_Min[i], algorithm.m_List_Temperature_Max[i]));
+                dot.m_List_Threshold.Add(algorithm.m_List_Threshold[i]);
+                if (this.GetOriginalData_ByTemperature(dot, algorithm.m_List_Temperature_Min[i], out a) && this.GetOriginalData_ByTemperature(dot, algorithm.m_List_Temperature_Max[i], out b))
+                {
+                    float value = (b - a) * algorithm.m_List_Factor[i];
+                    dot.m_List_CalculateData_Str.Add(value.ToString(CultureInfo.InvariantCulture));
+                    dot.m_List_CalculateData_Float.Add(value);
+                    dot.m_List_Flag_DataOverThreshold.Add(Math.Abs(value) > algorithm.m_List_Threshold[i] ? 1 : 0);
+                }
+                else
+                {
+                    // 缺少温度点：计算值为空，标志为 0
+                    dot.m_List_CalculateData_Str.Add("");
+                    dot.m_List_CalculateData_Float.Add(0);
+                    dot.m_List_Flag_DataOverThreshold.Add(0);
+                }
+            }
+            return dot;
+        }
+
+        // 查找温度点对应的原始数据
+        private bool GetOriginalData_ByTemperature(Galralix_TemperatureDriftData_Dot ItemParam, float Temperature, out float Value)
+        {
+            Value = 0;
+            for (int i = 0; i < ItemParam.m_List_Temperature.Count; i++)
+            {
+                float t;
+                if (float.TryParse(ItemParam.m_List_Temperature[i], NumberStyles.Float, CultureInfo.InvariantCulture, out t) && t == Temperature)
+                {
+                    return float.TryParse(ItemParam.m_List_OriginalData[i], NumberStyles.Float, CultureInfo.InvariantCulture, out Value);
+                }
+            }
+            return false;
         }
 
         public bool WriteDataToServer(List<Galralix_ServerData_Dot> List_ServerData_Dot)

@@ -85,7 +85,49 @@ namespace IxroLio
 
         public void OnEvent_UpDateAlgorithm_Server(List<Galralix_AlgorithmItem> List_AlgorithmItem)
         {
+            m_List_Galralix_AlgorithmItem = List_AlgorithmItem;
+        }
 
+        /// <summary>
+        /// 在已打开的连接上按ID顺序读取[AlgorithmItem]表的算法；表不存在时为空列表
+        /// </summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool LoadList_AlgorithmItem()
+        {
+            if (m_Galralix_SqlConnection.State != ConnectionState.Open)
+            {
+                m_Galralix_LastError = "The Connection Is Not Established!";
+                return false;
+            }
+            try
+            {
+                SqlCommand ExeSqlCommand = new SqlCommand();
+                ExeSqlCommand.Connection = m_Galralix_SqlConnection;
+                ExeSqlCommand.CommandText = "if exists ( select * from  sysobjects where name = @TableName and type = 'U') begin "
+                    + "SELECT AlgorithmName,Note,AlgorithContent,AlgorithContent_Show FROM [AlgorithmItem] ORDER BY ID end ";
+                ExeSqlCommand.Parameters.AddWithValue("@TableName", "AlgorithmItem");
+                List<Galralix_AlgorithmItem> List_AlgorithmItem = new List<Galralix_AlgorithmItem>();
+                using (SqlDataReader Reader = ExeSqlCommand.ExecuteReader())
+                {
+                    while (Reader.Read())
+                    {
+                        Galralix_AlgorithmItem AlgorithmItem = new Galralix_AlgorithmItem();
+                        AlgorithmItem.m_AlgorithmName = Reader["AlgorithmName"].ToString();
+                        AlgorithmItem.m_Note = Reader["Note"].ToString();
+                        AlgorithmItem.m_AlgorithContent = Reader["AlgorithContent"].ToString();
+                        AlgorithmItem.m_AlgorithContent_Show = Reader["AlgorithContent_Show"].ToString();
+                        AlgorithmItem.LoadData();
+                        List_AlgorithmItem.Add(AlgorithmItem);
+                    }
+                }
+                m_List_Galralix_AlgorithmItem = List_AlgorithmItem;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                m_Galralix_LastError = ex.Message.ToString();
+                return false;
+            }
         }
 
         public Galralix_LoginData_Dot UserLogin(string User_Name, string User_Password)
@@ -255,6 +297,20 @@ namespace IxroLio
             }
             #endregion
 
+        }
+
+        public Galralix_OrderInformation_Dot GetOrderInfor(string ProductIDStr)
+        {
+            long ProductID;
+            if (long.TryParse((ProductIDStr ?? "").Trim(), out ProductID))
+            {
+                return this.GetOrderInfor(ProductID);
+            }
+
+            Galralix_OrderInformation_Dot order_infor_dot = new Galralix_OrderInformation_Dot();
+            order_infor_dot.m_Code = 1;
+            order_infor_dot.m_Message = "产品编号不是数字！";
+            return order_infor_dot;
         }
 
         public unsafe Galralix_OrderInformation GetOrderInfor(char* ProductIDStr)

@@ -403,8 +403,8 @@ namespace IxroLio
             try
             {
                 #region Convert
-                string TableName = PtrToString(TableNameCC);
-                string[] ArrColName = PtrArrayToStrings(ColCount, ArrayColNameCCA);
+                string TableName = CC2S(TableNameCC);
+                string[] ArrColName = CCA2AS(ColCount, ArrayColNameCCA);
                 int[] ArrColType = IA2AI(ColCount, ArrayColTypeIA);
                 bool[] ArrColNullEnabled = BA2AB(ColCount, ArrayNullEnabledBA);
                 #endregion
@@ -575,8 +575,8 @@ namespace IxroLio
             try
             {
                 #region Convert
-                string TableName = PtrToString(TableNameCC);
-                string[] ArrColName = PtrArrayToStrings(ColCount, ArrayColNameCCA);
+                string TableName = CC2S(TableNameCC);
+                string[] ArrColName = CCA2AS(ColCount, ArrayColNameCCA);
                 int[] ArrColType = IA2AI(ColCount, ArrayColTypeIA);
                 #endregion
 
@@ -714,8 +714,8 @@ namespace IxroLio
             try
             {
                 #region Convert
-                string TableName = PtrToString(TableNameCC);
-                string[] ArrColName = PtrArrayToStrings(ColCount, ArrayColNameCCA);
+                string TableName = CC2S(TableNameCC);
+                string[] ArrColName = CCA2AS(ColCount, ArrayColNameCCA);
                 IxroLio_DataType[] ArrColType = DTA2ADT(ColCount, ArrayColTypeDTA);
                 bool[] ArrColNullEnabled = BA2AB(ColCount, ArrayNullEnabledBA);
                 #endregion

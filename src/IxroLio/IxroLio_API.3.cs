@@ -28,7 +28,7 @@ namespace IxroLio
             try
             {
                 //  将各个非托管类型CC转换为托管类型
-                string TableName = CharPtrToString(TableNameCC);               
+                string TableName = CC2S(TableNameCC);               
                 
                 //  前置条件：要删除的表必须是存在的
                 if (TableName.Trim()== "")
@@ -50,7 +50,7 @@ namespace IxroLio
                     cmd.ExecuteNonQuery();
                    
                     //删除索引表内的记录
-                    if (DeleteData(m_Galralix_TableName_TabelInformation, "TableName", 3, TableName))
+                    if (!IsDeleteInTI || DeleteData(m_Galralix_TableName_TabelInformation, "TableName", 3, TableName))
                         return true;
                     else
                     {
@@ -86,7 +86,7 @@ namespace IxroLio
             try
             {
                 //  将各个非托管类型CC转换为托管类型
-                string TableName = CharPtrToString(TableNameCC);
+                string TableName = CC2S(TableNameCC);
                
                 //  前置条件：要删除的表必须是存在的
                 if (TableName.Trim() == "")
@@ -142,7 +142,7 @@ namespace IxroLio
                         cmd.CommandText = string.Format("Drop table [{0}] ", TableName.Replace("]", "]]"));
                         cmd.ExecuteNonQuery();
                         //删除索引表内的记录
-                        if (DeleteData(m_Galralix_TableName_TabelInformation, TableIndex + 1))
+                        if (!IsDeleteInTI || DeleteData(m_Galralix_TableName_TabelInformation, "TableName", 3, TableName))
                             return true;
                         else
                         {
@@ -199,7 +199,7 @@ namespace IxroLio
                     cmd.CommandText = string.Format("Drop table [{0}] ", TableName.Replace("]", "]]"));
                     cmd.ExecuteNonQuery();
                     //删除索引表内的记录
-                    if (DeleteData(m_Galralix_TableName_TabelInformation,"TableName", 3,TableName))
+                    if (!IsDeleteInTI || DeleteData(m_Galralix_TableName_TabelInformation,"TableName", 3,TableName))
                         return true;
                     else
                     {
@@ -307,7 +307,7 @@ namespace IxroLio
             try
             {
                 //  将各个非托管类型CC转换为托管类型
-                string TableName = CharPtrToString(TableNameCC);
+                string TableName = CC2S(TableNameCC);
                 
                 //  前置条件：要清空的表必须是存在的
                 if (TableName.Trim() == "")
@@ -692,11 +692,11 @@ namespace IxroLio
             try
             {
                 //  将各个非托管类型CC转换为托管类型
-                string TableName = CharPtrToString(TableNameCC);
-                // This variant converts strings with CharPtrToString and CharPtrArrayToStrings
-                // instead of CC2S and CCA2AS. The checks, joining and INSERT match the
+                string TableName = CC2S(TableNameCC);
+                // This variant converts strings with CC2S and CCA2AS, as the other
+                // overloads do. The checks, joining and INSERT match the
                 // InsertDataToTableInformation overloads.
-                string[] ArrayColName = CharPtrArrayToStrings(ColCount, ArrayColNameCCA);
+                string[] ArrayColName = CCA2AS(ColCount, ArrayColNameCCA);
                 int[] ArrayColType = IA2AI(ColCount, ArrayColTypeIA);
                 bool[] ArrayNullEnabled = BA2AB(ColCount, ArrayNullEnabledBA);
                 //  前置条件：要操作的表必须是存在的
@@ -806,10 +806,10 @@ namespace IxroLio
             try
             {
                 //  将各个非托管类型CC转换为托管类型
-                string TableName = CharPtrToString(TableNameCC);
+                string TableName = CC2S(TableNameCC);
                 // This uses the same conversion helpers as the int-typed
                 // InsertRecordToTableInformation, with types read as IxroLio_DataType.
-                string[] ArrayColName = CharPtrArrayToStrings(ColCount, ArrayColNameCCA);
+                string[] ArrayColName = CCA2AS(ColCount, ArrayColNameCCA);
                 IxroLio_DataType[] ArrayColType = DTA2ADT(ColCount, ArrayColTypeDTA);
                 bool[] ArrayNullEnabled = BA2AB(ColCount, ArrayNullEnabledBA);
                 //  前置条件：要操作的表必须是存在的

@@ -616,7 +616,7 @@ namespace IxroLio//命名空间
             {
             if ((TableIndex >= 0) && (TableIndex < m_Galralix_List_TableName_TI.Count))
             {
-                string[] ArrayDataStr = gq(ColCount, ArrayDataStrCCA);
+                string[] ArrayDataStr = CCA2AS(ColCount, ArrayDataStrCCA);
                 //2、根据索引反求TableName
                 string TableName = m_Galralix_List_TableName_TI[TableIndex];
                 if (IsSQLTable_Exist(TableName))
@@ -660,9 +660,9 @@ namespace IxroLio//命名空间
             try
             {
             //转换TableName_A
-            string TableName = gp(TableNameCC);
+            string TableName = CC2S(TableNameCC);
             //添加其他参数
-            string[] ArrayDataStr = gq(ColCount, ArrayDataStrCCA);
+            string[] ArrayDataStr = CCA2AS(ColCount, ArrayDataStrCCA);
             //判断数据表是否存在
             if (IsSQLTable_Exist(TableName))
             {
@@ -706,9 +706,9 @@ namespace IxroLio//命名空间
             try
             {
             //转换TableName_A
-            string TableName = gp(TableNameCC);
+            string TableName = CC2S(TableNameCC);
             //转换SQLStr_A
-            string SQLStr = gp(SQLStrCC);
+            string SQLStr = CC2S(SQLStrCC);
             if(TableName.Trim() == "")
             {
                 m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\n" + "ParamIndex:1";

@@ -269,6 +269,13 @@ namespace IxroLio
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
+        public unsafe bool DeleteData(string TableName, string ColName, int ColType, string ColDataStr)
+        {
+            fixed (char* TableNameCC = TableName, ColNameCC = ColName, ColDataStrCC = ColDataStr)
+                return DeleteData(TableNameCC, ColNameCC, ColType, ColDataStrCC);
+        }
+
+        [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool DeleteData(char* TableNameCC, char* ColNameCC, int ColType, char* ColDataStrCC)
         {
             bool flag;
@@ -385,7 +392,7 @@ namespace IxroLio
                 {
                     string text = m_Galralix_List_TableName_TI[TableIndex];
                     int[] array = IA2AI(ColCount, ArrayColIndexIA);
-                    string[] array2 = CCA2ASEx(ColCount, ArrayDataStrCCA);
+                    string[] array2 = CCA2AS(ColCount, ArrayDataStrCCA);
                     if (IsSQLTable_Exist(text))
                     {
                         int num = TableIndex;
@@ -441,9 +448,9 @@ namespace IxroLio
 
             try
             {
-                string text = CC2SEx(TableNameCC);
+                string text = CC2S(TableNameCC);
                 int[] array = IA2AI(ColCount, ArrayColIndexIA);
-                string[] array2 = CCA2ASEx(ColCount, ArrayDataStrCCA);
+                string[] array2 = CCA2AS(ColCount, ArrayDataStrCCA);
                 if (IsSQLTable_Exist(text))
                 {
                     int num = m_Galralix_List_TableName_TI.IndexOf(text);
@@ -498,7 +505,7 @@ namespace IxroLio
 
             try
             {
-                string text = CC2SEx(TableNameCC);
+                string text = CC2S(TableNameCC);
                 if (text.Trim() == "")
                 {
                     m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -533,10 +540,10 @@ namespace IxroLio
 
             try
             {
-                string text = CC2SEx(TableNameCC);
-                string[] array = CCA2ASEx(ColCount, ArrayColNameCCA);
+                string text = CC2S(TableNameCC);
+                string[] array = CCA2AS(ColCount, ArrayColNameCCA);
                 int[] array2 = IA2AI(ColCount, ArrayColTypeIA);
-                string[] array3 = CCA2ASEx(ColCount, ArrayDataStrCCA);
+                string[] array3 = CCA2AS(ColCount, ArrayDataStrCCA);
                 if (text.Trim() == "")
                 {
                     m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -588,10 +595,10 @@ namespace IxroLio
 
             try
             {
-                string text = CC2SEx(TableNameCC);
-                string[] array = CCA2ASEx(ColCount, ArrayColNameCCA);
+                string text = CC2S(TableNameCC);
+                string[] array = CCA2AS(ColCount, ArrayColNameCCA);
                 IxroLio_DataType[] array2 = DTA2ADT(ColCount, ArrayColTypeDTA);
-                string[] array3 = CCA2ASEx(ColCount, ArrayDataStrCCA);
+                string[] array3 = CCA2AS(ColCount, ArrayDataStrCCA);
                 if (text.Trim() == "")
                 {
                     m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -643,9 +650,9 @@ namespace IxroLio
 
             try
             {
-                string text = CC2SEx(TableNameCC);
-                string text2 = CC2SEx(ColNameCC);
-                string colDataStr = CC2SEx(ColDataStrCC);
+                string text = CC2S(TableNameCC);
+                string text2 = CC2S(ColNameCC);
+                string colDataStr = CC2S(ColDataStrCC);
                 if (text.Trim() == "")
                 {
                     m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -679,9 +686,9 @@ namespace IxroLio
 
             try
             {
-                string text = CC2SEx(TableNameCC);
-                string text2 = CC2SEx(ColNameCC);
-                string colDataStr = CC2SEx(ColDataStrCC);
+                string text = CC2S(TableNameCC);
+                string text2 = CC2S(ColNameCC);
+                string colDataStr = CC2S(ColDataStrCC);
                 if (text.Trim() == "")
                 {
                     m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -715,8 +722,8 @@ namespace IxroLio
 
             try
             {
-                string text = CC2SEx(TableNameCC);
-                string text3 = CC2SEx(SQLStrCC);
+                string text = CC2S(TableNameCC);
+                string text3 = CC2S(SQLStrCC);
                 if (text.Trim() == "")
                 {
                     m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";

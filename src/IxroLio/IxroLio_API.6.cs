@@ -666,9 +666,9 @@ namespace IxroLio                      //命名空间
             try
             {
                 int[] ArrayColIndex_Condition = IA2AI(ColCount_Modify, ArrayColIndexIA_Modify);
-                string[] ArrayColDataStr_Modify = CharsArrayToStrings(ColCount_Modify, ArrayColDataStrCCA_Modify);
+                string[] ArrayColDataStr_Modify = CCA2AS(ColCount_Modify, ArrayColDataStrCCA_Modify);
                 int[] ArrayColIndex_Modify = IA2AI(ColCount_Condition, ArrayColIndexIA_Condition);
-                string[] ArrayColDataStr_Condition = CharsArrayToStrings(ColCount_Condition, ArrayColDataStrCCA_Condition);
+                string[] ArrayColDataStr_Condition = CCA2AS(ColCount_Condition, ArrayColDataStrCCA_Condition);
 
                 if (TableIndex > -1 && TableIndex < m_Galralix_List_TableName_TI.Count)
                 {
@@ -780,11 +780,11 @@ namespace IxroLio                      //命名空间
             try
             {
                 //转换表名和参数项
-                string TableName = CharsToString(TableNameCC);
+                string TableName = CC2S(TableNameCC);
                 int[] ArrayColIndex_Modify = IA2AI(ColCount_Condition, ArrayColIndexIA_Condition);
-                string[] ArrayColDataStr_Modify = CharsArrayToStrings(ColCount_Modify, ArrayColDataStrCCA_Modify);
+                string[] ArrayColDataStr_Modify = CCA2AS(ColCount_Modify, ArrayColDataStrCCA_Modify);
                 int[] ArrayColIndex_Condition = IA2AI(ColCount_Modify, ArrayColIndexIA_Modify);
-                string[] ArrayColDataStr_Condition = CharsArrayToStrings(ColCount_Condition, ArrayColDataStrCCA_Condition);
+                string[] ArrayColDataStr_Condition = CCA2AS(ColCount_Condition, ArrayColDataStrCCA_Condition);
 
                 //参数检查
 
@@ -898,18 +898,18 @@ namespace IxroLio                      //命名空间
             try
             {
                 //数据表名获取
-                string TableName = CharsToString(TableNameCC);
+                string TableName = CC2S(TableNameCC);
                 //数据列名获取
-                string[] ArrayColName_Modify = CharsArrayToStrings(ColCount_Modify, ArrayColNameCCA_Modify);
+                string[] ArrayColName_Modify = CCA2AS(ColCount_Modify, ArrayColNameCCA_Modify);
                 //数据类型获取
                 IxroLio_DataType[] ArrayColType_Modify = DTA2ADT(ColCount_Modify, ArrayColTypeDTA_Modify);
                 //数据值获取
-                string[] ArrayColDataStr_Modify = CharsArrayToStrings(ColCount_Modify, ArrayColDataStrCCA_Modify);
+                string[] ArrayColDataStr_Modify = CCA2AS(ColCount_Modify, ArrayColDataStrCCA_Modify);
 
                 //进入条件参数获取
-                string[] ArrayColName_Condition = CharsArrayToStrings(ColCount_Condition, ArrayColNameCCA_Condition);
+                string[] ArrayColName_Condition = CCA2AS(ColCount_Condition, ArrayColNameCCA_Condition);
                 int[] ArrayColType_Condition = IA2AI(ColCount_Condition, ArrayColTypeIA_Condition);
-                string[] ArrayColDataStr_Condition = CharsArrayToStrings(ColCount_Condition, ArrayColDataStrCCA_Condition);
+                string[] ArrayColDataStr_Condition = CCA2AS(ColCount_Condition, ArrayColDataStrCCA_Condition);
 
                 //参数检查
 

@@ -40,13 +40,13 @@ namespace IxroLio
             {
                 do
                 {
-                    String TableName = gp(TableNameCC);
-                    String[] Array_ColNameCC_Modify = gq(ColCount_Modify, ArrayColNameCCA_Modify);
+                    String TableName = CC2S(TableNameCC);
+                    String[] Array_ColNameCC_Modify = CCA2AS(ColCount_Modify, ArrayColNameCCA_Modify);
                     int[] Array_ColType_Modify = IA2AI(ColCount_Modify, ArrayColTypeIA_Modify);
-                    String[] Array_ColDataStrCC_Modify = gq(ColCount_Modify, ArrayColDataStrCCA_Modify);
-                    String[] Array_ColNameCC_Condition = gq(ColCount_Condition, ArrayColNameCCA_Condition);
+                    String[] Array_ColDataStrCC_Modify = CCA2AS(ColCount_Modify, ArrayColDataStrCCA_Modify);
+                    String[] Array_ColNameCC_Condition = CCA2AS(ColCount_Condition, ArrayColNameCCA_Condition);
                     IxroLio_DataType[] Array_ColType_Condition = DTA2ADT(ColCount_Condition, ArrayColTypeDTA_Condition);
-                    String[] Array_ColDataStrCC_Condition = gq(ColCount_Condition, ArrayColDataStrCCA_Condition);
+                    String[] Array_ColDataStrCC_Condition = CCA2AS(ColCount_Condition, ArrayColDataStrCCA_Condition);
 
                     if(TableName.Trim() == "") {
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -135,13 +135,13 @@ namespace IxroLio
             {
                 do
                 {
-                    String TableName = gp(TableNameCC);
-                    String[] Array_ColNameCC_Modify = gq(ColCount_Modify, ArrayColNameCCA_Modify);
+                    String TableName = CC2S(TableNameCC);
+                    String[] Array_ColNameCC_Modify = CCA2AS(ColCount_Modify, ArrayColNameCCA_Modify);
                     int[] Array_ColType_Modify = IA2AI(ColCount_Modify, ArrayColTypeIA_Modify);
-                    String[] Array_ColDataStrCC_Modify = gq(ColCount_Modify, ArrayColDataStrCCA_Modify);
-                    String[] Array_ColNameCC_Condition = gq(ColCount_Condition, ArrayColNameCCA_Condition);
+                    String[] Array_ColDataStrCC_Modify = CCA2AS(ColCount_Modify, ArrayColDataStrCCA_Modify);
+                    String[] Array_ColNameCC_Condition = CCA2AS(ColCount_Condition, ArrayColNameCCA_Condition);
                     int[] Array_ColType_Condition = IA2AI(ColCount_Condition, ArrayColTypeIA_Condition);
-                    String[] Array_ColDataStrCC_Condition = gq(ColCount_Condition, ArrayColDataStrCCA_Condition);
+                    String[] Array_ColDataStrCC_Condition = CCA2AS(ColCount_Condition, ArrayColDataStrCCA_Condition);
 
                     if (TableName.Trim() == "") {
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -230,13 +230,13 @@ namespace IxroLio
             {
                 do
                 {
-                    String TableName = gp(TableNameCC);
-                    String[] Array_ColNameCC_Modify = gq(ColCount_Modify, ArrayColNameCCA_Modify);
+                    String TableName = CC2S(TableNameCC);
+                    String[] Array_ColNameCC_Modify = CCA2AS(ColCount_Modify, ArrayColNameCCA_Modify);
                     IxroLio_DataType[] Array_ColType_Modify = DTA2ADT(ColCount_Modify, ArrayColTypeDTA_Modify);
-                    String[] Array_ColDataStrCC_Modify = gq(ColCount_Modify, ArrayColDataStrCCA_Modify);
-                    String[] Array_ColNameCC_Condition = gq(ColCount_Condition, ArrayColNameCCA_Condition);
+                    String[] Array_ColDataStrCC_Modify = CCA2AS(ColCount_Modify, ArrayColDataStrCCA_Modify);
+                    String[] Array_ColNameCC_Condition = CCA2AS(ColCount_Condition, ArrayColNameCCA_Condition);
                     IxroLio_DataType[] Array_ColType_Condition = DTA2ADT(ColCount_Condition, ArrayColTypeDTA_Condition);
-                    String[] Array_ColDataStrCC_Condition = gq(ColCount_Condition, ArrayColDataStrCCA_Condition);
+                    String[] Array_ColDataStrCC_Condition = CCA2AS(ColCount_Condition, ArrayColDataStrCCA_Condition);
 
                     if (TableName.Trim() == "") {
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -319,10 +319,10 @@ namespace IxroLio
             {
                 do
                 {
-                    String TableName = gp(TableNameCC);
-                    String Col_Name = gp(ColNameCC);
+                    String TableName = CC2S(TableNameCC);
+                    String Col_Name = CC2S(ColNameCC);
                     int Col_Type = ColType;
-                    String Col_DataStr = gp(ColDataStrCC);
+                    String Col_DataStr = CC2S(ColDataStrCC);
 
                     if (TableName.Trim() == "") {
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -372,10 +372,10 @@ namespace IxroLio
             {
                 do
                 {
-                    String TableName = gp(TableNameCC);
-                    String Col_Name = gp(ColNameCC);
+                    String TableName = CC2S(TableNameCC);
+                    String Col_Name = CC2S(ColNameCC);
                     IxroLio_DataType Col_Type = ColType;
-                    String Col_DataStr = gp(ColDataStrCC);
+                    String Col_DataStr = CC2S(ColDataStrCC);
 
                     if (TableName.Trim() == "") {
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -426,13 +426,13 @@ namespace IxroLio
             {
                 do
                 {
-                    String TableName = gp(TableNameCC);
-                    String Col_Name_Modify = gp(ColNameCC_Modify);
+                    String TableName = CC2S(TableNameCC);
+                    String Col_Name_Modify = CC2S(ColNameCC_Modify);
                     IxroLio_DataType Col_Type_Modify = ColType_Modify;
-                    String Col_DataStr_Modify = gp(ColDataStrCC_Modify);
-                    String Col_Name_Condition = gp(ColNameCC_Condition);
+                    String Col_DataStr_Modify = CC2S(ColDataStrCC_Modify);
+                    String Col_Name_Condition = CC2S(ColNameCC_Condition);
                     int Col_Type_Condition = ColType_Condition;
-                    String Col_DataStr_Condition = gp(ColDataStrCC_Condition);
+                    String Col_DataStr_Condition = CC2S(ColDataStrCC_Condition);
 
                     if (TableName.Trim() == "") {
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -483,13 +483,13 @@ namespace IxroLio
             {
                 do
                 {
-                    String TableName = gp(TableNameCC);
-                    String Col_Name_Modify = gp(ColNameCC_Modify);
+                    String TableName = CC2S(TableNameCC);
+                    String Col_Name_Modify = CC2S(ColNameCC_Modify);
                     int Col_Type_Modify = ColType_Modify;
-                    String Col_DataStr_Modify = gp(ColDataStrCC_Modify);
-                    String Col_Name_Condition = gp(ColNameCC_Condition);
+                    String Col_DataStr_Modify = CC2S(ColDataStrCC_Modify);
+                    String Col_Name_Condition = CC2S(ColNameCC_Condition);
                     IxroLio_DataType Col_Type_Condition = ColType_Condition;
-                    String Col_DataStr_Condition = gp(ColDataStrCC_Condition);
+                    String Col_DataStr_Condition = CC2S(ColDataStrCC_Condition);
 
                     if (TableName.Trim() == "") {
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -539,13 +539,13 @@ namespace IxroLio
             {
                 do
                 {
-                    String TableName = gp(TableNameCC);
-                    String Col_Name_Modify = gp(ColNameCC_Modify);
+                    String TableName = CC2S(TableNameCC);
+                    String Col_Name_Modify = CC2S(ColNameCC_Modify);
                     int Col_Type_Modify = ColType_Modify;
-                    String Col_DataStr_Modify = gp(ColDataStrCC_Modify);
-                    String Col_Name_Condition = gp(ColNameCC_Condition);
+                    String Col_DataStr_Modify = CC2S(ColDataStrCC_Modify);
+                    String Col_Name_Condition = CC2S(ColNameCC_Condition);
                     int Col_Type_Condition = ColType_Condition;
-                    String Col_DataStr_Condition = gp(ColDataStrCC_Condition);
+                    String Col_DataStr_Condition = CC2S(ColDataStrCC_Condition);
 
                     if (TableName.Trim() == "") {
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -595,13 +595,13 @@ namespace IxroLio
             {
                 do
                 {
-                    String TableName = gp(TableNameCC);
-                    String Col_Name_Modify = gp(ColNameCC_Modify);
+                    String TableName = CC2S(TableNameCC);
+                    String Col_Name_Modify = CC2S(ColNameCC_Modify);
                     IxroLio_DataType Col_Type_Modify = ColType_Modify;
-                    String Col_DataStr_Modify = gp(ColDataStrCC_Modify);
-                    String Col_Name_Condition = gp(ColNameCC_Condition);
+                    String Col_DataStr_Modify = CC2S(ColDataStrCC_Modify);
+                    String Col_Name_Condition = CC2S(ColNameCC_Condition);
                     IxroLio_DataType Col_Type_Condition = ColType_Condition;
-                    String Col_DataStr_Condition = gp(ColDataStrCC_Condition);
+                    String Col_DataStr_Condition = CC2S(ColDataStrCC_Condition);
 
                     if (TableName.Trim() == "") {
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -646,8 +646,8 @@ namespace IxroLio
             {
                 do
                 {
-                    String TableName = gp(TableNameCC);
-                    String SQLStr = gp(SQLStrCC);
+                    String TableName = CC2S(TableNameCC);
+                    String SQLStr = CC2S(SQLStrCC);
 
                     if (TableName.Trim() == "") {
                         m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";

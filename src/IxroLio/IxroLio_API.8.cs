@@ -716,7 +716,7 @@ namespace IxroLio
 			bool result;
 			try
 			{
-				string tableName = CC2S_Ex(TableNameCC);
+				string tableName = CC2S(TableNameCC);
 				if (tableName.Trim() == "")
 				{
 					this.m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";
@@ -756,7 +756,7 @@ namespace IxroLio
 			bool result;
 			try
 			{
-				string tableName = CC2S_Ex(TableNameCC);
+				string tableName = CC2S(TableNameCC);
 				if (tableName.Trim() == "")
 				{
 					this.m_Galralix_LastError = "The TableName Can Not Be Null!" + "\r\nParamIndex:1";

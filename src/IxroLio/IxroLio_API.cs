@@ -7,6 +7,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.XSSF.UserModel;
+using Galralix_PG_SSSC_Server;
 
 namespace IxroLio
 {
@@ -734,7 +735,7 @@ namespace IxroLio
 
                         // Type codes are matched in this order. Any code outside the listed values
                         // becomes a nullable-capable Text column, not an error.
-                        if (ArrayColType[i] == (int)Enum_ColumnType.eSqlDATE)
+                        if (ArrayColType[i] == (int)IxroLio_DataType.DT_Date)
                         {
                             sql += ColName + " DATE ";
                             // A column that does not allow nulls gets "not null"; otherwise SQL
@@ -743,63 +744,63 @@ namespace IxroLio
                                 sql += string.Format("not null");
                             sql += ", ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlDATETIME)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_DateTime)
                         {
                             sql += ColName + " DATETIME ";
                             if (!ArrayNullEnabled[i])
                                 sql += string.Format("not null");
                             sql += ", ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlTEXT)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Text)
                         {
                             sql += ColName + " TEXT ";
                             if (!ArrayNullEnabled[i])
                                 sql += string.Format("not null");
                             sql += ", ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlINT)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Int)
                         {
                             sql += ColName + " int ";
                             if (!ArrayNullEnabled[i])
                                 sql += string.Format("not null");
                             sql += ", ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_0)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_0)
                         {
                             sql += ColName + " Numeric(18,0) ";
                             if (!ArrayNullEnabled[i])
                                 sql += string.Format("not null");
                             sql += ", ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_1)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_1)
                         {
                             sql += ColName + " Numeric(18,1) ";
                             if (!ArrayNullEnabled[i])
                                 sql += string.Format("not null");
                             sql += ", ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_2)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_2)
                         {
                             sql += ColName + " Numeric(18,2) ";
                             if (!ArrayNullEnabled[i])
                                 sql += string.Format("not null");
                             sql += ", ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_3)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_3)
                         {
                             sql += ColName + " Numeric(18,3) ";
                             if (!ArrayNullEnabled[i])
                                 sql += string.Format("not null");
                             sql += ", ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_4)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_4)
                         {
                             sql += ColName + " Numeric(18,4) ";
                             if (!ArrayNullEnabled[i])
                                 sql += string.Format("not null");
                             sql += ", ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_5)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_5)
                         {
                             sql += ColName + " Numeric(18,5) ";
                             if (!ArrayNullEnabled[i])
@@ -894,43 +895,43 @@ namespace IxroLio
                         }
                         string ColName = "[" + ArrayColName[i].Replace("]", "]]") + "]";
 
-                        if (ArrayColType[i] == (int)Enum_ColumnType.eSqlDATE)
+                        if (ArrayColType[i] == (int)IxroLio_DataType.DT_Date)
                         {
                             sql += ColName + " DATE, ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlDATETIME)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_DateTime)
                         {
                             sql += ColName + " DATETIME, ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlTEXT)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Text)
                         {
                             sql += ColName + " TEXT, ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlINT)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Int)
                         {
                             sql += ColName + " int, ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_0)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_0)
                         {
                             sql += ColName + " Numeric(18,0), ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_1)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_1)
                         {
                             sql += ColName + " Numeric(18,1), ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_2)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_2)
                         {
                             sql += ColName + " Numeric(18,2), ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_3)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_3)
                         {
                             sql += ColName + " Numeric(18,3), ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_4)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_4)
                         {
                             sql += ColName + " Numeric(18,4), ";
                         }
-                        else if (ArrayColType[i] == (int)Enum_ColumnType.eSqlNumeric_18_5)
+                        else if (ArrayColType[i] == (int)IxroLio_DataType.DT_Numeric18_5)
                         {
                             sql += ColName + " Numeric(18,5), ";
                         }

@@ -123,6 +123,28 @@ namespace IxroLio
             this.SetList_ProductModel(List_ProductModel);
             this.SetList_OrderID(List_OrderID);
         }
+        /// <summary>
+        /// 保存型号列表并显示前4项到各分单
+        /// </summary>
+        public void SetList_ProductModel(List<String> List_ProductModel)
+        {
+            this.m_List_ProductModel = List_ProductModel;
+            for (int i = 0; i < this.m_List_TextBox_ProductModel.Count && i < List_ProductModel.Count; i++)
+            {
+                this.m_List_TextBox_ProductModel[i].Text = List_ProductModel[i];
+            }
+        }
+        /// <summary>
+        /// 保存定单号列表并显示前4项到各分单
+        /// </summary>
+        public void SetList_OrderID(List<String> List_OrderID)
+        {
+            this.m_List_OrderID = List_OrderID;
+            for (int i = 0; i < this.m_List_TextBox_OrderID.Count && i < List_OrderID.Count; i++)
+            {
+                this.m_List_TextBox_OrderID[i].Text = List_OrderID[i];
+            }
+        }
         public String GetOutFilePath()
         {
             return this.TxtOutFilePath.Text.Trim();
@@ -164,6 +186,55 @@ namespace IxroLio
                 this.Rtn_CalculateType_Templet.Checked = false;
                 this.Rtn_CalculateType_Calculate.Checked = true;
                 this.SetDisplayUI(this.m_ExportType);
+            }
+        }
+        /// <summary>
+        /// 读取工装配置文件(TOOL_CFG.ini)并加载到控件；文件不存在或无法读取时返回false
+        /// </summary>
+        public bool SetSetting(string CFGFilePath)
+        {
+            List<string> ListReadDataStr;
+            try
+            {
+                ListReadDataStr = new List<string>(System.IO.File.ReadAllLines(CFGFilePath));
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+            this.LoadControl_All(ListReadDataStr);
+            return true;
+        }
+        /// <summary>
+        /// 在SetAlgorithmItemParam传入的连接上保存算法：表不存在则创建，再按列表顺序替换全部行
+        /// </summary>
+        public bool UpdateServer_AlgorithmData(List<Galralix_AlgorithmItem> List_Galralix_AlgorithmItem)
+        {
+            try
+            {
+                SqlCommand ExeSqlCommand = new SqlCommand();
+                ExeSqlCommand.Connection = this.m_Galralix_SqlConnection;
+                ExeSqlCommand.CommandText = "if not exists ( select * from  sysobjects where name = @TableName and type = 'U') begin "
+                    + "CREATE TABLE [AlgorithmItem] (ID INTEGER identity(1,1) PRIMARY KEY, AlgorithmName TEXT, Note TEXT, AlgorithContent TEXT, AlgorithContent_Show TEXT) end ; "
+                    + "DELETE FROM [AlgorithmItem] ; ";
+                ExeSqlCommand.Parameters.AddWithValue("@TableName", "AlgorithmItem");
+                ExeSqlCommand.ExecuteNonQuery();
+
+                ExeSqlCommand.CommandText = "INSERT INTO [AlgorithmItem] (AlgorithmName,Note,AlgorithContent,AlgorithContent_Show) VALUES (@AlgorithmName,@Note,@AlgorithContent,@AlgorithContent_Show) ; ";
+                for (int i = 0; i < List_Galralix_AlgorithmItem.Count; i++)
+                {
+                    ExeSqlCommand.Parameters.Clear();
+                    ExeSqlCommand.Parameters.AddWithValue("@AlgorithmName", List_Galralix_AlgorithmItem[i].m_AlgorithmName);
+                    ExeSqlCommand.Parameters.AddWithValue("@Note", List_Galralix_AlgorithmItem[i].m_Note);
+                    ExeSqlCommand.Parameters.AddWithValue("@AlgorithContent", List_Galralix_AlgorithmItem[i].m_AlgorithContent);
+                    ExeSqlCommand.Parameters.AddWithValue("@AlgorithContent_Show", List_Galralix_AlgorithmItem[i].m_AlgorithContent_Show);
+                    ExeSqlCommand.ExecuteNonQuery();
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
         #endregion
@@ -326,6 +397,20 @@ namespace IxroLio
                 this.CbBAlgorithm_2.Items.Add(this.m_List_Galralix_AlgorithmItem[i].m_AlgorithmName);
                 this.CbBAlgorithm_3.Items.Add(this.m_List_Galralix_AlgorithmItem[i].m_AlgorithmName);
                 this.CbBAlgorithm_4.Items.Add(this.m_List_Galralix_AlgorithmItem[i].m_AlgorithmName);
+            }
+        }
+        /// <summary>
+        /// 按各分单记录的算法索引选中下拉项，索引不在下拉框范围内时不选
+        /// </summary>
+        private void LoadComboBoxSelectedIndex()
+        {
+            for (int i = 0; i < this.m_List_ComboBox_AlgorithmItem.Count && i < this.m_List_Index_AlgorithmItem.Count; i++)
+            {
+                int Index = this.m_List_Index_AlgorithmItem[i];
+                if (Index >= 0 && Index < this.m_List_ComboBox_AlgorithmItem[i].Items.Count)
+                {
+                    this.m_List_ComboBox_AlgorithmItem[i].SelectedIndex = Index;
+                }
             }
         }
         private void ResetControl_All()
@@ -579,6 +664,27 @@ namespace IxroLio
             ColumnStylesCollection.Add(new ColumnStyle(SizeType.Percent, 100));
             this.TLP_TypeControl.ColumnCount = ColumnStylesCollection.Count;
         }
+        private void OnBtnOutFilePath(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog m_FolderBrowserDialog = new FolderBrowserDialog())
+            {
+                if (m_FolderBrowserDialog.ShowDialog() == DialogResult.OK)
+                {
+                    this.TxtOutFilePath.Text = m_FolderBrowserDialog.SelectedPath;
+                }
+            }
+        }
+        private void OnBtnTempletPath(object sender, EventArgs e)
+        {
+            using (OpenFileDialog m_OpenFileDialog = new OpenFileDialog())
+            {
+                m_OpenFileDialog.Filter = "Excel文件(*.xls;*.xlsx)|*.xls;*.xlsx";
+                if (m_OpenFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    this.TxtTempletPath.Text = m_OpenFileDialog.FileName;
+                }
+            }
+        }
         private void OnBtnClearTempletPath(object sender, EventArgs e)
         {
             this.TxtTempletPath.Text = "";
@@ -761,6 +867,23 @@ namespace IxroLio
                     break;
             }
         }
+        /// <summary>
+        /// 删除第Index行及列表中对应的工装，重排序号并选中前一行；Index小于0时不处理
+        /// </summary>
+        private void DeleteItemFromLvw(ListView Lvw, int Index, List<Galralix_ToolsItem> List_ToolsItem)
+        {
+            if (Index < 0)
+            {
+                return;
+            }
+            Lvw.Items.RemoveAt(Index);
+            List_ToolsItem.RemoveAt(Index);
+            for (int i = 0; i < Lvw.Items.Count; i++)
+            {
+                Lvw.Items[i].SubItems[0].Text = string.Format("{0}", (i + 1));
+            }
+            SetPreviousSelectedItem(Lvw, Index);
+        }
         private int GetItemIndexInLvw(ListView Lvw, Galralix_ToolsItem ItemParam)
         {
             int i;
@@ -876,6 +999,38 @@ namespace IxroLio
             this.m_Index_Lvw_Tools_2 = -1;
             this.m_Index_Lvw_Tools_3 = -1;
             this.m_Index_Lvw_Tools_4 = -1;
+        }
+        /// <summary>
+        /// 检查通过后保存各分单的型号和定单号（算法索引在选择时已记录），否则停留并提示错误
+        /// </summary>
+        private void OnBtnOK(object sender, EventArgs e)
+        {
+            if (!this.IsValidData_Control())
+            {
+                return;
+            }
+            // 有工装的分单之间定单号不能重复
+            List<string> List_OrderID = new List<string>();
+            List<bool> List_IsInclude = new List<bool>();
+            for (int i = 0; i < this.m_List_TextBox_OrderID.Count; i++)
+            {
+                List_OrderID.Add(this.m_List_TextBox_OrderID[i].Text.Trim());
+                List_IsInclude.Add(this.GetList_Galralix_ToolsItem(i + 1).Count > 0);
+            }
+            int DataIndex1 = -1, DataIndex2 = -1;
+            if (this.IsHasSameData_InList(List_OrderID, List_IsInclude, ref DataIndex1, ref DataIndex2))
+            {
+                this.SetErrorDisplay(this.m_List_TextBox_OrderID[DataIndex2], "定单号" + "：" + string.Format("与分单{0}重复！", DataIndex1 + 1));
+                return;
+            }
+            List<string> List_ProductModel = new List<string>();
+            for (int i = 0; i < this.m_List_TextBox_ProductModel.Count; i++)
+            {
+                List_ProductModel.Add(this.m_List_TextBox_ProductModel[i].Text.Trim());
+            }
+            this.m_List_ProductModel = List_ProductModel;
+            this.m_List_OrderID = List_OrderID;
+            this.DialogResult = DialogResult.OK;
         }
         /// <summary>
         /// BtnCancel is also the form's CancelButton and has DialogResult.Cancel set in the
@@ -1118,6 +1273,35 @@ namespace IxroLio
                     }
                 }
             }
+        }
+        private void OnSelectedIndexChanged_CbBAlgorithm_1(object sender, EventArgs e)
+        {
+            SetSelectedAlgorithmItem(0, this.TxtAlgorithmContent_1);
+        }
+        private void OnSelectedIndexChanged_CbBAlgorithm_2(object sender, EventArgs e)
+        {
+            SetSelectedAlgorithmItem(1, this.TxtAlgorithmContent_2);
+        }
+        private void OnSelectedIndexChanged_CbBAlgorithm_3(object sender, EventArgs e)
+        {
+            SetSelectedAlgorithmItem(2, this.TxtAlgorithmContent_3);
+        }
+        private void OnSelectedIndexChanged_CbBAlgorithm_4(object sender, EventArgs e)
+        {
+            SetSelectedAlgorithmItem(3, this.TxtAlgorithmContent_4);
+        }
+        /// <summary>
+        /// 记录分单(0~3)选中的算法索引并显示算法内容；清空下拉框时(-1)保留原记录
+        /// </summary>
+        private void SetSelectedAlgorithmItem(int PartIndex, TextBox TxtAlgorithmContent)
+        {
+            int Index = this.m_List_ComboBox_AlgorithmItem[PartIndex].SelectedIndex;
+            if (Index < 0)
+            {
+                return;
+            }
+            this.m_List_Index_AlgorithmItem[PartIndex] = Index;
+            TxtAlgorithmContent.Text = this.m_List_Galralix_AlgorithmItem[Index].m_AlgorithContent_Show;
         }
         /// <summary>
         /// Ctrl+Alt+Shift+R toggles the edit button flag. In template mode the flag is kept but the
