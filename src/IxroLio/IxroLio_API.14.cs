@@ -533,7 +533,7 @@ namespace IxroLio
 
         public unsafe void PushData(IntPtr Galralix_ServerDataParam)
         {
-            Galralix_ServerData num2 = (Galralix_ServerData)Marshal.PtrToStructure(Galralix_ServerDataParam, typeof(Galralix_ServerData));
+            Galralix_ServerData num2 = *(Galralix_ServerData*)Galralix_ServerDataParam;
             Galralix_ServerData_Dot item = new Galralix_ServerData_Dot();
             DateTime now = DateTime.Now;
             item.m_DateTime = now;

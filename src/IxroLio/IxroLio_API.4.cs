@@ -251,7 +251,7 @@ namespace IxroLio//命名空间
 
                 //1：调用相关API
                 Galralix_ServerData Galralix_ServerDataParam_C;
-                Galralix_ServerDataParam_C = (Galralix_ServerData)System.Runtime.InteropServices.Marshal.PtrToStructure(Galralix_ServerDataParam,typeof(Galralix_ServerData));
+                Galralix_ServerDataParam_C = *(Galralix_ServerData*)Galralix_ServerDataParam;
 
 
                 string SQLStr = string.Format("INSERT INTO [{0}] ", TableName.Replace("]", "]]"))
@@ -386,7 +386,7 @@ namespace IxroLio//命名空间
 
             try
             {
-                Galralix_ServerDataParam_C = (Galralix_ServerData)System.Runtime.InteropServices.Marshal.PtrToStructure(Galralix_ServerDataParam, typeof(Galralix_ServerData));
+                Galralix_ServerDataParam_C = *(Galralix_ServerData*)Galralix_ServerDataParam;
                 string ProductID = CC2S(  Galralix_ServerDataParam_C.m_ProductID);
 
                 //根据ProductID获取数据表名称

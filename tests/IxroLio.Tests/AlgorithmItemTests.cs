@@ -26,6 +26,16 @@ namespace IxroLio.Tests
             return AlgorithmItem;
         }
 
+        // 单击一行：其他行取消选择，只选中该行（列表允许多选，添加后新行与原行同时处于选中）
+        private static void Click(ListView Lvw, int Row)
+        {
+            foreach (ListViewItem Item in Lvw.Items)
+            {
+                Item.Selected = false;
+            }
+            Lvw.Items[Row].Selected = true;
+        }
+
         [Fact]
         public void J14_SavedItemsComeBackFromInitSDK()
         {
@@ -97,9 +107,9 @@ namespace IxroLio.Tests
                     DialogDriver.Find<Button>(Dlg, "BtnAdd").PerformClick();
                     Assert.Equal(2, Lvw.Items.Count);
 
-                    Lvw.Items[0].Selected = true;
+                    Click(Lvw, 0);
                     Assert.Equal("A", Name.Text);
-                    Lvw.Items[1].Selected = true;
+                    Click(Lvw, 1);
                     Assert.Equal("B", Name.Text);
                     Assert.Equal("10,20,1.5,0.2\r\n20,30,2,0.3", Content.Text);
 

@@ -269,6 +269,27 @@ namespace IxroLio.Tests
         }
 
         [Fact]
+        public void J5_InsertDataByTestRecordStruct()
+        {
+            IxroLio_API Api = Ready("J5s");
+            fixed (char* pChannel = "2", pProductID = "1806260009", pX = "X", pResult = "PASS", pEmpty = "")
+            {
+                char** pAxis = stackalloc char*[1];
+                pAxis[0] = pX;
+                var Data = new Galralix_ServerData
+                {
+                    m_Channel = pChannel, m_ProductID = pProductID, m_AxisCount = 1, m_AxisName = pAxis, m_TestResult = pResult,
+                    m_OrderInformation = pEmpty, m_TestTemperature = pEmpty, m_Note = pEmpty, m_TestType = 1, m_TestWay = 1,
+                };
+                Assert.True(Api.InsertData((IntPtr)(&Data)), Api.GetLastError());
+            }
+            DataTable Table = null;
+            Assert.True(Api.QueryAllData("AutoDebugRecord_201806", ref Table), Api.GetLastError());
+            Assert.Equal("1806260009", Table.Rows[0]["ProductID"]);
+            Assert.Equal("PASS", Table.Rows[0]["TestResult"]);
+        }
+
+        [Fact]
         public void J11_WriteDataToServerUsesMonthlyTables()
         {
             IxroLio_API Api = Ready("J11");

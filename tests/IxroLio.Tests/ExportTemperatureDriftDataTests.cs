@@ -101,7 +101,7 @@ namespace IxroLio.Tests
                 Timer.Tick += (s, e) =>
                 {
                     Form Dlg = Application.OpenForms.OfType<TemperatureDriftDlg>().FirstOrDefault();
-                    if (Dlg == null)
+                    if (Dlg == null || !Dlg.Visible)
                     {
                         return;
                     }
@@ -113,12 +113,14 @@ namespace IxroLio.Tests
                     Done = true;
                     try
                     {
+                        // 分单只在计算方式下显示：先切到计算方式分配，按模板导出时再切回
+                        Find<RadioButton>(Dlg, "Rtn_CalculateType_Calculate").PerformClick();
                         Find<Button>(Dlg, "BtnAdd_1").PerformClick();
                         Find<TextBox>(Dlg, "TxtProductModel_1").Text = "M1";
                         Find<TextBox>(Dlg, "TxtOrderID_1").Text = "O1";
-                        if (Calculate)
+                        if (!Calculate)
                         {
-                            Find<RadioButton>(Dlg, "Rtn_CalculateType_Calculate").PerformClick();
+                            Find<RadioButton>(Dlg, "Rtn_CalculateType_Templet").PerformClick();
                         }
                         Find<Button>(Dlg, "BtnOK").PerformClick();
                     }
@@ -141,32 +143,20 @@ namespace IxroLio.Tests
             return (T)Dlg.Controls.Find(Name, true).Single();
         }
 
-        // 按 C++ 调用方式压入一条记录：字符串依次以 '\0' 结尾放入一个固定数组，char* 取其偏移
-        private static unsafe void PushRecord(IxroLio_API Api, string[] Temperatures, string[] Values)
+        // 通道 1-1、产品 1806260001 的一条记录；测试数据1：温度为名称，原始数据为数值
+        private static void PushRecord(IxroLio_API Api, string[] Temperatures, string[] Values)
         {
-            List<string> Strs = new List<string> { "1-1", "1806260001", "X", "合格", "Note" };
-            Strs.AddRange(Temperatures);
-            Strs.AddRange(Values);
-            char[] Buffer = string.Concat(Strs.Select(Str => Str + "\0")).ToCharArray();
-            fixed (char* p = Buffer)
-            {
-                char** Ptr = stackalloc char*[Strs.Count];
-                for (int i = 0, Offset = 0; i < Strs.Count; Offset += Strs[i].Length + 1, i++)
-                {
-                    Ptr[i] = p + Offset;
-                }
-                Galralix_ServerData Data = new Galralix_ServerData();
-                Data.m_Channel = Ptr[0];
-                Data.m_ProductID = Ptr[1];
-                Data.m_AxisCount = 1;
-                Data.m_AxisName = Ptr + 2;
-                Data.m_TestResult = Ptr[3];
-                Data.m_Note = Ptr[4];
-                Data.m_TestDataCount1 = Temperatures.Length;
-                Data.m_TestDataName1 = Ptr + 5;
-                Data.m_TestDataData1 = Ptr + 5 + Temperatures.Length;
-                Api.PushData((IntPtr)(&Data));
-            }
+            Galralix_ServerData_Dot Data = new Galralix_ServerData_Dot();
+            Data.m_Channel = "1-1";
+            Data.m_ProductID = "1806260001";
+            Data.m_AxisCount = 1;
+            Data.m_AxisName.Add("X");
+            Data.m_TestResult = "合格";
+            Data.m_Note = "Note";
+            Data.m_TestDataCount1 = Temperatures.Length;
+            Data.m_TestDataName1.AddRange(Temperatures);
+            Data.m_TestDataData1.AddRange(Values);
+            Api.PushData(Data);
         }
 
         private static ISheet Read(string FileFullPath)
