@@ -2,23 +2,23 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using IxroLio;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace IxroLio.Tests
 {
+    // The char* entry points C++ callers use for jobs J3-J9.
     [Collection("SqlServer")]
     public unsafe class CharPointerJobTests
     {
         private readonly SqlServerFixture m_Fixture;
-        private readonly ITestOutputHelper m_Out;
-        private readonly List<string> m_Fail = new List<string>();
+        private static readonly int[] Types = { 3, 4, 182 };
+        private static readonly IxroLio_DataType[] DTypes = { IxroLio_DataType.DT_Text, IxroLio_DataType.DT_Int, IxroLio_DataType.DT_Numeric18_2 };
 
-        public CharPointerJobTests(SqlServerFixture Fixture, ITestOutputHelper Out)
+        public CharPointerJobTests(SqlServerFixture Fixture)
         {
             m_Fixture = Fixture;
-            m_Out = Out;
         }
 
         private IxroLio_API Ready(string DataBaseName)
@@ -29,204 +29,201 @@ namespace IxroLio.Tests
             return Api;
         }
 
-        // Points Items[0..Count) at the '\0'-separated parts of one pinned string.
+        // Points Items[0..Count) at the '\0'-separated parts of one pinned string, as a char** array.
         private static char** Parts(char* Text, char** Items, int Count)
         {
-            for (int i = 0; i < Count; i++)
-            {
-                Items[i] = Text;
-                while (*Text != '\0') Text++;
-                Text++;
-            }
+            for (int i = 0; i < Count; i++, Text++)
+                for (Items[i] = Text; *Text != '\0'; Text++) { }
             return Items;
         }
 
-        private void Check(bool Ok, string What, IxroLio_API Api)
+        private static string Col(DataTable Table, string ColName)
         {
-            if (!Ok) m_Fail.Add(What + " :: " + Api.GetLastError());
+            var List = new List<string>();
+            foreach (DataRow Row in Table.Rows) List.Add(Row[ColName].ToString());
+            return string.Join(",", List);
         }
 
-        private static string Col(DataTable T, string C)
+        private static string Col(SqlDataReader Reader, string ColName)
         {
-            var L = new List<string>();
-            if (T != null) foreach (DataRow R in T.Rows) L.Add(R[C].ToString());
-            return string.Join(",", L);
+            var List = new List<string>();
+            while (Reader.Read()) List.Add(Reader[ColName].ToString());
+            Reader.Close();
+            return string.Join(",", List);
         }
 
-        private static string Col(SqlDataReader R, string C)
+        private static int Count(IxroLio_API Api, string TableName)
         {
-            var L = new List<string>();
-            if (R == null) return "<null>";
-            while (R.Read()) L.Add(R[C].ToString());
-            R.Close();
-            return string.Join(",", L);
+            int Result = -1;
+            Assert.True(Api.QueryItemCount(TableName, ref Result), Api.GetLastError());
+            return Result;
         }
 
         [Fact]
-        public void Explore()
+        public void J3_CharPointerCreationFormsRecordLayout()
         {
-            IxroLio_API Api = Ready("CPx");
-            int[] Types = { 3, 4, 182 };
-            IxroLio_DataType[] DTypes = { IxroLio_DataType.DT_Text, IxroLio_DataType.DT_Int, IxroLio_DataType.DT_Numeric18_2 };
+            IxroLio_API Api = Ready("CP3");
             bool[] Nulls = { false, true, true };
-            fixed (char* pN = "Name\0Qty\0Price", pA = "A", pB = "B", pC = "C", pD = "D", pE = "E", pF = "F")
-            fixed (int* pT = Types)
-            fixed (IxroLio_DataType* pDT = DTypes)
-            fixed (bool* pNl = Nulls)
+            fixed (char* pNames = "Name\0Qty\0Price", pA = "A", pB = "B", pC = "C", pD = "D", pE = "E")
+            fixed (int* pTypes = Types)
+            fixed (IxroLio_DataType* pDTypes = DTypes)
+            fixed (bool* pNulls = Nulls)
             {
-                char** N = Parts(pN, stackalloc char*[3], 3);
-                Check(Api.CreateTableByTypeCodes(pA, 3, N, pT, pNl), "ByTypeCodes5", Api);
-                Check(Api.CreateTableByTypeCodes(pB, 3, N, pT), "ByTypeCodes4", Api);
-                Check(Api.CreateTableEx(pC, 3, N, pDT, pNl), "CreateTableEx", Api);
-                Check(Api.ExecuteSQL("CREATE TABLE [D] (ID INTEGER identity(1,1) PRIMARY KEY, Name TEXT, Qty int, Price Numeric(18,2))"), "exec", Api);
-                Check(Api.InsertRecordToTableInformation(pD, 3, N, pT, pNl), "InsRec int", Api);
-                Check(Api.InsertRecordToTableInformation(pE, 3, N, pDT, pNl), "InsRec DT", Api);
-                Check(Api.InsertDataToTableInformation(pF, 3, N, pT, pNl), "InsDataTI int", Api);
-                Check(Api.InsertDataToTableInformation(pF, 3, N, pDT, pNl), "InsDataTI DT", Api);
-                Check(Api.ReloadTabelInformation(), "reload", Api);
-                foreach (var I in Api.GetListTableInformation())
-                    m_Out.WriteLine(I.m_TableName + " " + string.Join("|", I.m_ListColName) + " " + string.Join("|", I.m_ListColType_Int) + " " + string.Join("|", I.m_ListNullEnabled_Bool));
-                DataTable T = null;
-                Check(Api.QueryData("SELECT * FROM [TabelInformation]", ref T), "q", Api);
-                foreach (DataRow R in T.Rows) m_Out.WriteLine(string.Join(" ; ", R.ItemArray));
+                char** Names = stackalloc char*[3];
+                Parts(pNames, Names, 3);
+                Assert.True(Api.CreateTableByTypeCodes(pA, 3, Names, pTypes, pNulls), Api.GetLastError());
+                Assert.True(Api.CreateTableByTypeCodes(pB, 3, Names, pTypes), Api.GetLastError());
+                Assert.True(Api.CreateTableEx(pC, 3, Names, pDTypes, pNulls), Api.GetLastError());
+                // layout rows only, for tables made some other way
+                Assert.True(Api.InsertRecordToTableInformation(pD, 3, Names, pTypes, pNulls), Api.GetLastError());
+                Assert.True(Api.InsertRecordToTableInformation(pE, 3, Names, pDTypes, pNulls), Api.GetLastError());
+                Assert.True(Api.InsertDataToTableInformation(pD, 3, Names, pTypes, pNulls), Api.GetLastError());
+                Assert.True(Api.InsertDataToTableInformation(pE, 3, Names, pDTypes, pNulls), Api.GetLastError());
             }
-
-            // J5-J8 on table A
-            int A = Api.GetListTableName_TI().IndexOf("A");
-            fixed (char* pA = "A", pR1 = "apple\0003\0001.25", pR2 = "pear\0005\0002.5", pR3 = "plum\0007\0000.5", pR4 = "fig\0009\0004",
-                   pSql = "INSERT INTO [A] (Name, Qty, Price) VALUES ('kiwi', 11, 3)")
+            Assert.True(Api.IsSQLTable_Exist("A") && Api.IsSQLTable_Exist("B") && Api.IsSQLTable_Exist("C"));
+            Assert.False(Api.IsSQLTable_Exist("D"));
+            Assert.True(Api.ReloadTabelInformation(), Api.GetLastError());
+            Assert.Equal(new[] { "A", "B", "C", "D", "E", "D", "E" }, Api.GetListTableName_TI());
+            foreach (IxroLio_TableInformation Info in Api.GetListTableInformation())
             {
-                Check(Api.InsertData(pA, 3, Parts(pR1, stackalloc char*[3], 3)), "InsertData name", Api);
-                Check(Api.InsertData(A, 3, Parts(pR2, stackalloc char*[3], 3)), "InsertData idx", Api);
-                Check(Api.InsertDataAlt(pA, 3, Parts(pR3, stackalloc char*[3], 3)), "InsertDataAlt name", Api);
-                Check(Api.InsertDataAlt(A, 3, Parts(pR4, stackalloc char*[3], 3)), "InsertDataAlt idx", Api);
-                Check(Api.InsertData(pA, pSql), "InsertData sql", Api);
-                Check(Api.InsertDataAlt(pA, pSql), "InsertDataAlt sql", Api);
+                Assert.Equal(new[] { "Name", "Qty", "Price" }, Info.m_ListColName);
+                Assert.Equal(Types, Info.m_ListColType_Int);
+                Assert.Equal(Info.m_TableName == "B" ? new[] { true, true, true } : Nulls, Info.m_ListNullEnabled_Bool);
             }
-            DataTable D = null;
-            Api.QueryAllData("A", ref D);
-            m_Out.WriteLine("after insert: " + Col(D, "Name") + " / " + Col(D, "Qty") + " / " + Col(D, "Price"));
+        }
 
-            // queries
-            int[] Idx1 = { 1 };
-            int[] Ty = { 4 };
-            IxroLio_DataType[] DTy = { IxroLio_DataType.DT_Int };
-            fixed (char* pA = "A", pQty = "Qty", pV = "5", pSql = "SELECT * FROM [A] WHERE Qty > 6")
-            fixed (int* pI = Idx1, pTy = Ty)
-            fixed (IxroLio_DataType* pDTy = DTy)
+        [Fact]
+        public void J4_ClearTruncateAndDeleteTableThroughCharPointers()
+        {
+            IxroLio_API Api = Ready("CP4");
+            Assert.True(Api.CreateTable("Gone", 3, new[] { "Name", "Qty", "Price" }, Types), Api.GetLastError());
+            Assert.True(Api.CreateTable("Kept", 3, new[] { "Name", "Qty", "Price" }, Types), Api.GetLastError());
+            fixed (char* pGone = "Gone", pKept = "Kept")
             {
-                char** V = stackalloc char*[1]; V[0] = pV;
-                char** Cn = stackalloc char*[1]; Cn[0] = pQty;
-                SqlDataReader R = null; DataTable T = null;
-                Check(Api.QueryDataReader_ByTableIndex(A, 1, pI, V, true, ref R) && Col(R, "Name") == "pear", "QDR idx " , Api);
-                Check(Api.QueryDataReader_ByTableName(pA, 1, pI, V, true, ref R) && Col(R, "Name") == "pear", "QDR name", Api);
-                Check(Api.QueryDataReader_ByID(pA, 2, ref R) && Col(R, "Name") == "pear", "QDR id", Api);
-                Check(Api.QueryDataReader_ByColArray(pA, 1, Cn, pTy, V, true, ref R) && Col(R, "Name") == "pear", "QDR colarr", Api);
-                Check(Api.QueryDataReader_ByColArrayDT(pA, 1, Cn, pDTy, V, true, ref R) && Col(R, "Name") == "pear", "QDR colarrDT", Api);
-                Check(Api.QueryDataReader_ByCol(pA, pQty, 4, pV, ref R) && Col(R, "Name") == "pear", "QDR col", Api);
-                Check(Api.QueryDataReader_ByColDT(pA, pQty, IxroLio_DataType.DT_Int, pV, ref R) && Col(R, "Name") == "pear", "QDR colDT", Api);
-                Check(Api.QueryDataReader_BySQL(pA, pSql, ref R) && Col(R, "Name") == "plum,fig,kiwi,kiwi", "QDR sql", Api);
-                Check(Api.QueryDataTable_ByTableIndex(A, 1, pI, V, true, ref T) && Col(T, "Name") == "pear", "QDT idx", Api);
-                Check(Api.QueryDataTable_ByTableName(pA, 1, pI, V, true, ref T) && Col(T, "Name") == "pear", "QDT name", Api);
-                Check(Api.QueryDataTable_ByID(pA, 2, ref T) && Col(T, "Name") == "pear", "QDT id", Api);
-                Check(Api.QueryData_String(pA, 1, Cn, pTy, V, true, ref T) && Col(T, "Name") == "pear", "QD_String", Api);
-                Check(Api.QueryData_ADT(pA, 1, Cn, pDTy, V, true, ref T) && Col(T, "Name") == "pear", "QD_ADT", Api);
-                Check(Api.QueryData_String_Condition1(pA, pQty, 4, pV, ref T) && Col(T, "Name") == "pear", "QD_C1", Api);
-                Check(Api.QueryData_String_Condition2(pA, pQty, IxroLio_DataType.DT_Int, pV, ref T) && Col(T, "Name") == "pear", "QD_C2", Api);
-                Check(Api.QueryData_String_SQLStr(pA, pSql, ref T) && Col(T, "Name") == "plum,fig,kiwi,kiwi", "QD_SQL", Api);
-                Check(Api.QueryAllDataEx(pA, ref R) && Col(R, "Name") == "apple,pear,plum,fig,kiwi,kiwi", "QADEx R", Api);
-                Check(Api.QueryAllDataEx(pA, ref T) && Col(T, "Name") == "apple,pear,plum,fig,kiwi,kiwi", "QADEx T", Api);
-                int Cnt = 0;
-                Check(Api.QueryItemCountEx(pA, ref Cnt) && Cnt == 6, "QICEx " + Cnt, Api);
-                Check(Api.IsSQLTable_ExistEx(pA), "ExistEx", Api);
-                fixed (char* pNo = "Nope") Check(!Api.IsSQLTable_ExistEx(pNo), "ExistEx no", Api);
-                Check(Api.QueryData_New("A", "SELECT * FROM [A] WHERE Qty = 3", ref T) && Col(T, "Name") == "apple", "QD_New", Api);
-                m_Out.WriteLine("conn after QD_New: " + Api.GetConnectionState());
-                if (Api.GetConnectionState() != ConnectionState.Open) Api.Connect();
+                Assert.True(Api.InsertData("Gone", new[] { "a", "1", "1" }), Api.GetLastError());
+                Assert.True(Api.ClearTable(pGone), Api.GetLastError());
+                Assert.Equal(0, Count(Api, "Gone"));
+                Assert.True(Api.InsertData("Gone", new[] { "a", "1", "1" }), Api.GetLastError());
+                Assert.True(Api.TruncateTable(pGone), Api.GetLastError());
+                Assert.Equal(0, Count(Api, "Gone"));
+
+                Assert.True(Api.DeleteTable(pGone, true), Api.GetLastError());
+                Assert.True(Api.DeleteTable(pKept), Api.GetLastError());
+                Assert.False(Api.DeleteTable(pKept));
+                Assert.StartsWith("The Table Is Not Exist!", Api.GetLastError());
             }
+            Assert.False(Api.IsSQLTable_Exist("Gone") || Api.IsSQLTable_Exist("Kept"));
+            DataTable Table = null;
+            Assert.True(Api.QueryAllData("TabelInformation", ref Table), Api.GetLastError());
+            Assert.Equal("Kept", Col(Table, "TableName"));
+        }
 
-            // updates
-            int[] MI = { 1 }, CI = { 0 };
-            int[] MT = { 4 }, CT = { 3 };
-            IxroLio_DataType[] MDT = { IxroLio_DataType.DT_Int }, CDT = { IxroLio_DataType.DT_Text };
-            fixed (char* pA = "A", pQty = "Qty", pName = "Name", pApple = "apple", pPear = "pear", pPlum = "plum", pFig = "fig", pKiwi = "kiwi",
-                   v30 = "30", v50 = "50", v70 = "70", v90 = "90", v11 = "110", v12 = "120", v13 = "130", v14 = "140", v15 = "150", v16 = "160", v17 = "170",
-                   pSql = "UPDATE [A] SET Price = 8 WHERE Name = 'apple'")
-            fixed (int* pMI = MI, pCI = CI, pMT = MT, pCT = CT)
-            fixed (IxroLio_DataType* pMDT = MDT, pCDT = CDT)
+        [Fact]
+        public void J5_J8_InsertUpdateDeleteQueryThroughCharPointers()
+        {
+            IxroLio_API Api = Ready("CP5");
+            Assert.True(Api.CreateTable("Fruit", 3, new[] { "Name", "Qty", "Price" }, Types), Api.GetLastError());
+            int Index = Api.GetListTableName_TI().IndexOf("Fruit");
+            int[] Qty = { 1 }, Name = { 0 }, QtyPrice = { 1, 2 }, TextType = { 3 };
+            DataTable Table = null;
+            SqlDataReader Reader = null;
+            fixed (char* pFruit = "Fruit", pRows = "apple\03\01.25\0pear\05\02.5\0plum\07\00.5\0fig\09\04",
+                   pSql = "INSERT INTO [Fruit] (Name, Qty, Price) VALUES ('kiwi', 11, 3)",
+                   pName = "Name", pQty = "Qty", pValues = "30\0apple\0pear\050\09.75\0plum\0fig")
+            fixed (int* pQtyI = Qty, pNameI = Name, pQtyPrice = QtyPrice, pText = TextType)
+            fixed (IxroLio_DataType* pDTypes = DTypes)
             {
-                char** Mn = stackalloc char*[1]; Mn[0] = pQty;
-                char** Cn = stackalloc char*[1]; Cn[0] = pName;
-                char** Mv = stackalloc char*[1]; char** Cv = stackalloc char*[1];
-                Mv[0] = v30; Cv[0] = pApple;
-                Check(Api.UpdateData_ByTableIndex(A, 1, pMI, Mv, 1, pCI, Cv, true), "UD idx", Api);
-                Mv[0] = v50; Cv[0] = pPear;
-                Check(Api.UpdateData_ByTableName(pA, 1, pMI, Mv, 1, pCI, Cv, true), "UD name", Api);
-                Mv[0] = v70; Cv[0] = pPlum;
-                Check(Api.UpdateData_ByTableName(pA, 1, Mn, pMDT, Mv, 1, Cn, pCT, Cv, true), "UD name cols", Api);
-                Mv[0] = v90; Cv[0] = pFig;
-                Check(Api.UpdateData(pA, 1, Mn, pMT, Mv, 1, Cn, pCT, Cv, true), "UD IA IA", Api);
-                Mv[0] = v11; Cv[0] = pKiwi;
-                Check(Api.UpdateData(pA, 1, Mn, pMDT, Mv, 1, Cn, pCDT, Cv, true), "UD DT DT", Api);
-                Api.QueryAllData("A", ref D);
-                m_Out.WriteLine("after upd1: " + Col(D, "Qty"));
-                Check(Api.UpdateData(pA, pQty, 4, v12, 1), "UD id int", Api);
-                Check(Api.UpdateData(pA, pQty, IxroLio_DataType.DT_Int, v13, 2), "UD id DT", Api);
-                Check(Api.UpdateData(pA, pQty, IxroLio_DataType.DT_Int, v14, pName, 3, pPlum), "UD DT int", Api);
-                Check(Api.UpdateData(pA, pQty, 4, v15, pName, IxroLio_DataType.DT_Text, pFig), "UD int DT", Api);
-                Check(Api.UpdateData(pA, pQty, 4, v16, pName, 3, pKiwi), "UD int int", Api);
-                Check(Api.UpdateData(pA, pQty, IxroLio_DataType.DT_Int, v17, pName, IxroLio_DataType.DT_Text, pApple), "UD DT DT 1", Api);
-                Check(Api.UpdateData(pA, pSql), "UD sql", Api);
-                Api.QueryAllData("A", ref D);
-                m_Out.WriteLine("after upd2: " + Col(D, "Name") + " / " + Col(D, "Qty") + " / " + Col(D, "Price"));
-            }
+                char** Rows = stackalloc char*[12];
+                char** V = stackalloc char*[7];
+                char** Cols = stackalloc char*[1];
+                Parts(pRows, Rows, 12);
+                Parts(pValues, V, 7);
+                Cols[0] = pName;
 
-            // deletes: rows now apple(1) pear(2) plum(3) fig(4) kiwi(5) kiwi(6)
-            fixed (char* pA = "A", pQty = "Qty", pName = "Name", pApple = "apple", pPear = "pear", pPlum = "plum", pFig = "fig", v160 = "160",
-                   pSql = "DELETE FROM [A] WHERE ID = 6")
-            fixed (int* pCI = CI, pMI = MI, pCT = CT, pMT = MT)
-            fixed (IxroLio_DataType* pCDT = CDT, pMDT = MDT)
-            {
-                char** Cn = stackalloc char*[1]; Cn[0] = pName;
-                char** Qn = stackalloc char*[1]; Qn[0] = pQty;
-                char** Cv = stackalloc char*[1];
-                int Cnt = 0;
-                Cv[0] = pApple;
-                Check(Api.DeleteDataEx(A, 1, pCI, Cv, true) && Api.QueryItemCount("A", ref Cnt) && Cnt == 5, "DDEx idx " + Cnt, Api);
-                Cv[0] = pPear;
-                Check(Api.DeleteDataEx(pA, 1, pCI, Cv, true) && Api.QueryItemCount("A", ref Cnt) && Cnt == 4, "DDEx name idx " + Cnt, Api);
-                Check(Api.DeleteDataEx(pA, 6) && Api.QueryItemCount("A", ref Cnt) && Cnt == 3, "DDEx id " + Cnt, Api);
-                Cv[0] = pPlum;
-                Check(Api.DeleteDataEx(pA, 1, Cn, pCT, Cv, true) && Api.QueryItemCount("A", ref Cnt) && Cnt == 2, "DDEx cols IA " + Cnt, Api);
-                Cv[0] = pFig;
-                Check(Api.DeleteDataEx(pA, 1, Cn, pCDT, Cv, true) && Api.QueryItemCount("A", ref Cnt) && Cnt == 1, "DDEx cols DT " + Cnt, Api);
-                Api.QueryAllData("A", ref D);
-                m_Out.WriteLine("before last deletes: " + Col(D, "Name") + " / " + Col(D, "Qty"));
-                Check(Api.DeleteDataEx(pA, pQty, 4, v160) && Api.QueryItemCount("A", ref Cnt) && Cnt == 0, "DDEx col int " + Cnt, Api);
-                Check(Api.InsertData("A", new[] { "x", "1", "1" }) && Api.InsertData("A", new[] { "y", "2", "1" }), "reins", Api);
-                fixed (char* pX = "x", pOne = "1")
+                // J5: by table name, by table index, the Alt form and by SQL
+                Assert.True(Api.InsertData(pFruit, 3, Rows), Api.GetLastError());
+                Assert.True(Api.InsertData(Index, 3, Rows + 3), Api.GetLastError());
+                Assert.True(Api.InsertDataAlt(pFruit, 3, Rows + 6), Api.GetLastError());
+                Assert.True(Api.InsertDataAlt(Index, 3, Rows + 9), Api.GetLastError());
+                Assert.True(Api.InsertData(pFruit, pSql), Api.GetLastError());
+
+                // J7: Qty=30 where Name='apple'; Qty=50, Price=9.75 where Name='pear'; Qty=70 by ID 3;
+                // Qty=90 where Name='fig'
+                Assert.True(Api.UpdateData_ByTableIndex(Index, 1, pQtyI, V, 1, pNameI, V + 1, true), Api.GetLastError());
+                Assert.True(Api.UpdateData_ByTableName(pFruit, 2, pQtyPrice, V + 3, 1, pNameI, V + 2, true), Api.GetLastError());
+                fixed (char* p70 = "70", p90 = "90")
                 {
-                    Check(Api.DeleteDataEx(pA, pName, IxroLio_DataType.DT_Text, pX) && Api.QueryItemCount("A", ref Cnt) && Cnt == 1, "DDEx col DT " + Cnt, Api);
-                    fixed (char* pS = "DELETE FROM [A] WHERE Qty = 2")
-                        Check(Api.DeleteDataEx(pA, pS) && Api.QueryItemCount("A", ref Cnt) && Cnt == 0, "DDEx sql " + Cnt, Api);
+                    Assert.True(Api.UpdateData(pFruit, pQty, IxroLio_DataType.DT_Int, p70, 3), Api.GetLastError());
+                    char** Mod = stackalloc char*[1];
+                    Mod[0] = p90;
+                    char** QtyCol = stackalloc char*[1];
+                    QtyCol[0] = pQty;
+                    Assert.True(Api.UpdateData(pFruit, 1, QtyCol, pDTypes + 1, Mod, 1, Cols, pDTypes, V + 6, true), Api.GetLastError());
                 }
-            }
 
-            // J4 on B, C
-            fixed (char* pB = "B", pC = "C", pE = "E")
-            {
-                Check(Api.InsertData("B", new[] { "x", "1", "1" }), "insB", Api);
-                int Cnt = -1;
-                Check(Api.ClearTable(pB) && Api.QueryItemCount("B", ref Cnt) && Cnt == 0, "ClearTable", Api);
-                Check(Api.InsertData("B", new[] { "x", "1", "1" }), "insB2", Api);
-                Check(Api.TruncateTable(pB) && Api.QueryItemCount("B", ref Cnt) && Cnt == 0, "Truncate", Api);
-                Check(Api.DeleteTable(pB, true) && !Api.IsSQLTable_Exist("B") && !Api.GetListTableName_TI().Contains("B"), "DeleteTable TI", Api);
-                Check(Api.ReloadTabelInformation() && !Api.GetListTableName_TI().Contains("B"), "B gone from TI", Api);
-                Check(Api.DeleteTable(pC) && !Api.IsSQLTable_Exist("C"), "DeleteTable", Api);
-                Check(Api.ReloadTabelInformation() && Api.GetListTableName_TI().Contains("C"), "C stays in TI", Api);
+                // J8: a SqlDataReader form and DataTable forms
+                Assert.True(Api.QueryDataReader_ByCol(pFruit, pName, 3, V[2], ref Reader), Api.GetLastError());
+                Assert.Equal("50", Col(Reader, "Qty"));
+                Assert.True(Api.QueryDataTable_ByTableName(pFruit, 1, pQtyI, V, true, ref Table), Api.GetLastError());
+                Assert.Equal("apple", Col(Table, "Name"));
+                Assert.True(Api.QueryDataTable_ByID(pFruit, 2, ref Table), Api.GetLastError());
+                Assert.Equal(9.75m, Table.Rows[0]["Price"]);
+                Assert.True(Api.QueryData_String(pFruit, 1, Cols, pText, V + 5, true, ref Table), Api.GetLastError());
+                Assert.Equal("70", Col(Table, "Qty"));
+                Assert.True(Api.QueryData_ADT(pFruit, 1, Cols, pDTypes, V + 6, true, ref Table), Api.GetLastError());
+                Assert.Equal("90", Col(Table, "Qty"));
+
+                // J6: by column index, by ID, by column name and type, by SQL
+                Assert.True(Api.DeleteDataEx(pFruit, 1, pNameI, V + 1, true), Api.GetLastError());
+                Assert.True(Api.DeleteDataEx(pFruit, 2), Api.GetLastError());
+                Assert.True(Api.DeleteDataEx(pFruit, 1, Cols, pDTypes, V + 5, true), Api.GetLastError());
+                fixed (char* pDelete = "DELETE FROM [Fruit] WHERE Qty = 11")
+                    Assert.True(Api.DeleteDataEx(pFruit, pDelete), Api.GetLastError());
             }
-            if (m_Fail.Count > 0) m_Out.WriteLine(string.Join("\n", m_Fail));
-            Assert.Empty(m_Fail);
+            Assert.True(Api.QueryData_New("Fruit", "SELECT * FROM [Fruit]", ref Table), Api.GetLastError());
+            Assert.Equal("fig", Col(Table, "Name"));
+        }
+
+        [Fact]
+        public void J5_InsertDataByTableNameFromTestRecordStruct()
+        {
+            IxroLio_API Api = Ready("CP5s");
+            string[] Names = Api.GetColNameStr_Insert().Trim(' ', '(', ')').Split(',').Select(N => N.Trim()).ToArray();
+            Assert.True(Api.CreateTable("Records", Names.Length, Names, Enumerable.Repeat(3, Names.Length).ToArray()), Api.GetLastError());
+            fixed (char* pRecords = "Records", pChannel = "2", pProductID = "P-7", pAxes = "X\0Y", pResult = "PASS")
+            {
+                char** Axes = stackalloc char*[2];
+                var Data = new Galralix_ServerData { m_Channel = pChannel, m_ProductID = pProductID, m_AxisCount = 2, m_AxisName = Parts(pAxes, Axes, 2), m_TestResult = pResult };
+                Assert.True(Api.InsertData(pRecords, (IntPtr)(&Data)), Api.GetLastError());
+            }
+            DataTable Table = null;
+            Assert.True(Api.QueryAllData("Records", ref Table), Api.GetLastError());
+            Assert.Equal("P-7", Table.Rows[0]["ProductID"]);
+            Assert.Equal("X@Galralix@Y", Table.Rows[0]["AxisName"]);
+        }
+
+        [Fact]
+        public void J9_ExForms()
+        {
+            IxroLio_API Api = Ready("CP9");
+            Assert.True(Api.ExecuteSQL("CREATE TABLE [Raw] (A int); INSERT INTO [Raw] (A) VALUES (1); INSERT INTO [Raw] (A) VALUES (2);"), Api.GetLastError());
+            fixed (char* pRaw = "Raw", pNone = "Nothing")
+            {
+                Assert.True(Api.IsSQLTable_ExistEx(pRaw));
+                Assert.False(Api.IsSQLTable_ExistEx(pNone));
+                int ItemCount = 0;
+                Assert.True(Api.QueryItemCountEx(pRaw, ref ItemCount), Api.GetLastError());
+                Assert.Equal(2, ItemCount);
+                Assert.False(Api.QueryItemCountEx(pNone, ref ItemCount));
+                Assert.Equal(-1, ItemCount);
+
+                SqlDataReader Reader = null;
+                Assert.True(Api.QueryAllDataEx(pRaw, ref Reader), Api.GetLastError());
+                Assert.Equal("1,2", Col(Reader, "A"));
+                DataTable Table = null;
+                Assert.True(Api.QueryAllDataEx(pRaw, ref Table), Api.GetLastError());
+                Assert.Equal("1,2", Col(Table, "A"));
+            }
         }
     }
 }
