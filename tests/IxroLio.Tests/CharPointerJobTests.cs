@@ -21,14 +21,6 @@ namespace IxroLio.Tests
             m_Fixture = Fixture;
         }
 
-        private IxroLio_API Ready(string DataBaseName)
-        {
-            IxroLio_API Api = m_Fixture.NewApi(DataBaseName);
-            Assert.True(Api.Connect(), Api.GetLastError());
-            Assert.True(Api.InitServer_Old(), Api.GetLastError());
-            return Api;
-        }
-
         // Points Items[0..Count) at the '\0'-separated parts of one pinned string, as a char** array.
         private static char** Parts(char* Text, char** Items, int Count)
         {
@@ -62,7 +54,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J3_CharPointerCreationFormsRecordLayout()
         {
-            IxroLio_API Api = Ready("CP3");
+            IxroLio_API Api = m_Fixture.Ready("CP3");
             bool[] Nulls = { false, true, true };
             fixed (char* pNames = "Name\0Qty\0Price", pA = "A", pB = "B", pC = "C", pD = "D", pE = "E")
             fixed (int* pTypes = Types)
@@ -95,7 +87,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J4_ClearTruncateAndDeleteTableThroughCharPointers()
         {
-            IxroLio_API Api = Ready("CP4");
+            IxroLio_API Api = m_Fixture.Ready("CP4");
             Assert.True(Api.CreateTable("Gone", 3, new[] { "Name", "Qty", "Price" }, Types), Api.GetLastError());
             Assert.True(Api.CreateTable("Kept", 3, new[] { "Name", "Qty", "Price" }, Types), Api.GetLastError());
             fixed (char* pGone = "Gone", pKept = "Kept")
@@ -121,7 +113,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J5_J8_InsertUpdateDeleteQueryThroughCharPointers()
         {
-            IxroLio_API Api = Ready("CP5");
+            IxroLio_API Api = m_Fixture.Ready("CP5");
             Assert.True(Api.CreateTable("Fruit", 3, new[] { "Name", "Qty", "Price" }, Types), Api.GetLastError());
             int Index = Api.GetListTableName_TI().IndexOf("Fruit");
             int[] Qty = { 1 }, Name = { 0 }, QtyPrice = { 1, 2 }, TextType = { 3 };
@@ -187,7 +179,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J5_InsertDataByTableNameFromTestRecordStruct()
         {
-            IxroLio_API Api = Ready("CP5s");
+            IxroLio_API Api = m_Fixture.Ready("CP5s");
             string[] Names = Api.GetColNameStr_Insert().Trim(' ', '(', ')').Split(',').Select(N => N.Trim()).ToArray();
             Assert.True(Api.CreateTable("Records", Names.Length, Names, Enumerable.Repeat(3, Names.Length).ToArray()), Api.GetLastError());
             fixed (char* pRecords = "Records", pChannel = "2", pProductID = "P-7", pAxes = "X\0Y", pResult = "PASS")
@@ -205,7 +197,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J9_ExForms()
         {
-            IxroLio_API Api = Ready("CP9");
+            IxroLio_API Api = m_Fixture.Ready("CP9");
             Assert.True(Api.ExecuteSQL("CREATE TABLE [Raw] (A int); INSERT INTO [Raw] (A) VALUES (1); INSERT INTO [Raw] (A) VALUES (2);"), Api.GetLastError());
             fixed (char* pRaw = "Raw", pNone = "Nothing")
             {

@@ -20,15 +20,6 @@ namespace IxroLio.Tests
             m_Fixture = Fixture;
         }
 
-        // A connected API with the bookkeeping tables set up, in a database of its own.
-        private IxroLio_API Ready(string DataBaseName)
-        {
-            IxroLio_API Api = m_Fixture.NewApi(DataBaseName);
-            Assert.True(Api.Connect(), Api.GetLastError());
-            Assert.True(Api.InitServer_Old(), Api.GetLastError());
-            return Api;
-        }
-
         private static List<string> Column(DataTable Table, string ColName)
         {
             var List = new List<string>();
@@ -73,7 +64,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J2_InitServerOldCreatesBookkeepingTables()
         {
-            IxroLio_API Api = Ready("J2");
+            IxroLio_API Api = m_Fixture.Ready("J2");
             Assert.True(Api.IsSQLTable_Exist("OperationResult"));
             Assert.True(Api.IsSQLTable_Exist("TabelInformation"));
             Assert.Empty(Api.GetListTableName_TI());
@@ -83,7 +74,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J3_CreateTableRecordsLayout()
         {
-            IxroLio_API Api = Ready("J3");
+            IxroLio_API Api = m_Fixture.Ready("J3");
             Assert.True(Api.CreateTable("Parts", 3, Names, Types, new[] { false, true, true }), Api.GetLastError());
             Assert.True(Api.ReloadTabelInformation(), Api.GetLastError());
             IxroLio_TableInformation Info = Api.GetListTableInformation()[Api.GetListTableName_TI().IndexOf("Parts")];
@@ -100,7 +91,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J3_CreateTableThroughCharPointers()
         {
-            IxroLio_API Api = Ready("J3c");
+            IxroLio_API Api = m_Fixture.Ready("J3c");
             IxroLio_DataType[] DataTypes = { IxroLio_DataType.DT_Text, IxroLio_DataType.DT_DateTime };
             fixed (char* pTable = "Stamps", pName = "Name", pWhen = "Stamp")
             fixed (IxroLio_DataType* pTypes = DataTypes)
@@ -119,7 +110,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J3_SeparatorSetByCallerReadsLayoutBack()
         {
-            IxroLio_API Api = Ready("J3s");
+            IxroLio_API Api = m_Fixture.Ready("J3s");
             Api.SetSeparator("#");
             Assert.True(Api.CreateTable("Sep", 3, Names, Types), Api.GetLastError());
             Assert.True(Api.ReloadTabelInformation(), Api.GetLastError());
@@ -129,7 +120,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J4_DeleteAndTruncateTable()
         {
-            IxroLio_API Api = Ready("J4");
+            IxroLio_API Api = m_Fixture.Ready("J4");
             Assert.True(Api.CreateTable("Gone", 3, Names, Types), Api.GetLastError());
             Assert.True(Api.InsertData("Gone", new[] { "a", "1", "2" }), Api.GetLastError());
             Assert.True(Api.TruncateTable("Gone"), Api.GetLastError());
@@ -155,7 +146,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J4_DeleteTableByIndexRemovesOwnLayoutRow()
         {
-            IxroLio_API Api = Ready("J4i");
+            IxroLio_API Api = m_Fixture.Ready("J4i");
             Assert.True(Api.CreateTable("First", 3, Names, Types), Api.GetLastError());
             Assert.True(Api.CreateTable("Second", 3, Names, Types), Api.GetLastError());
             Assert.True(Api.DeleteTable("First", true), Api.GetLastError());
@@ -170,7 +161,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J5_J8_InsertUpdateDeleteQueryByNameIndexAndSql()
         {
-            IxroLio_API Api = Ready("J5");
+            IxroLio_API Api = m_Fixture.Ready("J5");
             Assert.True(Api.CreateTable("Fruit", 3, Names, Types), Api.GetLastError());
             Assert.True(Api.InsertData("Fruit", new[] { "apple", "3", "1.25" }), Api.GetLastError());
             Assert.True(Api.InsertData("Fruit", "INSERT INTO [Fruit] (Name, Count, Price) VALUES ('pear', 5, 2.5)"), Api.GetLastError());
@@ -210,7 +201,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J5_J7_ColumnIndexOutOfRangeGivesFalse()
         {
-            IxroLio_API Api = Ready("J5r");
+            IxroLio_API Api = m_Fixture.Ready("J5r");
             Assert.True(Api.CreateTable("Small", 3, Names, Types), Api.GetLastError());
             Assert.False(Api.UpdateData("Small", new[] { 5 }, new[] { "1" }, new[] { 0 }, new[] { "a" }, true));
             Assert.StartsWith("The ArrayColIndex Is Out Of Range", Api.GetLastError());
@@ -223,7 +214,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J9_ExistsCountAndBadSql()
         {
-            IxroLio_API Api = Ready("J9");
+            IxroLio_API Api = m_Fixture.Ready("J9");
             Assert.False(Api.IsSQLTable_Exist("Nothing"));
             Assert.True(Api.ExecuteSQL("CREATE TABLE [Raw] (A int); INSERT INTO [Raw] (A) VALUES (1); INSERT INTO [Raw] (A) VALUES (2);"), Api.GetLastError());
             Assert.True(Api.IsSQLTable_Exist("Raw"));
@@ -271,7 +262,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J5_InsertDataByTestRecordStruct()
         {
-            IxroLio_API Api = Ready("J5s");
+            IxroLio_API Api = m_Fixture.Ready("J5s");
             fixed (char* pChannel = "2", pProductID = "1806260009", pX = "X", pResult = "PASS", pEmpty = "")
             {
                 char** pAxis = stackalloc char*[1];
@@ -292,7 +283,7 @@ namespace IxroLio.Tests
         [Fact]
         public void J11_WriteDataToServerUsesMonthlyTables()
         {
-            IxroLio_API Api = Ready("J11");
+            IxroLio_API Api = m_Fixture.Ready("J11");
             Assert.Equal("AutoDebugRecord_201806", Api.GetTableName_ADS("1806260001"));
             Assert.Equal("AutoDebugRecord", Api.GetTableName_ADS("18ab260001"));
             Assert.Equal("AutoDebugRecord", Api.GetTableName_ADS("181326"));

@@ -44,6 +44,15 @@ namespace IxroLio.Tests
             return Api;
         }
 
+        /// <summary>A connected API with the bookkeeping tables set up, in a database of its own.</summary>
+        public IxroLio_API Ready(string DataBaseName)
+        {
+            IxroLio_API Api = NewApi(DataBaseName);
+            Assert.True(Api.Connect(), Api.GetLastError());
+            Assert.True(Api.InitServer_Old(), Api.GetLastError());
+            return Api;
+        }
+
         public void Dispose()
         {
             try { m_Process.Kill(); m_Process.WaitForExit(); } catch (InvalidOperationException) { }
