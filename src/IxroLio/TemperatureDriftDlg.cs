@@ -105,9 +105,12 @@ namespace IxroLio
             this.m_List_Galralix_AlgorithmItem = List_Galralix_AlgorithmItem;
             this.LoadComboBoxItem();
         }
+        /// <summary>
+        /// 保存算法索引的副本：选择只改副本，取消时调用者的列表不变
+        /// </summary>
         public void SetList_Index_AlgorithmItem(List<int> List_Index_AlgorithmItem)
         {
-            this.m_List_Index_AlgorithmItem = List_Index_AlgorithmItem;
+            this.m_List_Index_AlgorithmItem = new List<int>(List_Index_AlgorithmItem);
             this.LoadComboBoxSelectedIndex();
         }
         public List<String> GetList_ProductModel()
@@ -1001,7 +1004,7 @@ namespace IxroLio
             this.m_Index_Lvw_Tools_4 = -1;
         }
         /// <summary>
-        /// 检查通过后保存各分单的型号和定单号（算法索引在选择时已记录），否则停留并提示错误
+        /// 检查通过后保存各分单的型号和定单号（算法索引在选择时已记入副本），否则停留并提示错误
         /// </summary>
         private void OnBtnOK(object sender, EventArgs e)
         {

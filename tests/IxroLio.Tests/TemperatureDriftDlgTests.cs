@@ -107,6 +107,56 @@ namespace IxroLio.Tests
         }
 
         [Fact]
+        public void J13_CancelKeepsAlgorithmChoice()
+        {
+            IxroLio_API Api = m_Fixture.NewApi("J13_Cancel");
+            Assert.True(Api.InitSDK(), Api.GetLastError());
+            using (TemperatureDriftDlg Saver = new TemperatureDriftDlg())
+            {
+                Saver.SetAlgorithmItemParam(new List<Galralix_AlgorithmItem>(), new List<int> { 0, 0, 0, 0 }, Api.GetSqlConnection());
+                Assert.True(Saver.UpdateServer_AlgorithmData(new List<Galralix_AlgorithmItem>
+                {
+                    new Galralix_AlgorithmItem { m_AlgorithmName = "A0", m_AlgorithContent_Show = "0,1,2,3" },
+                    new Galralix_AlgorithmItem { m_AlgorithmName = "A1", m_AlgorithContent_Show = "1,2,3,4" },
+                }));
+            }
+            IxroLio_API Api2 = m_Fixture.NewApi("J13_Cancel");
+            Assert.True(Api2.InitSDK(), Api2.GetLastError());
+            string Cfg = Path.Combine(m_Fixture.TempDir, "TOOL_CFG_Cancel.ini");
+            File.WriteAllLines(Cfg, new[] { "TOOL_CFG", "END" });
+
+            // 打开 API 的对话框，在分单1选 NewIndex（-1 不选），记下打开时选中的索引后取消
+            int ShowAndCancel(int NewIndex)
+            {
+                int Shown = -2;
+                EventHandler Hook = null;
+                Hook = (s, e) =>
+                {
+                    TemperatureDriftDlg Dlg = Application.OpenForms.OfType<TemperatureDriftDlg>().FirstOrDefault();
+                    if (Dlg == null || !Dlg.Visible)
+                    {
+                        return;
+                    }
+                    Application.Idle -= Hook;
+                    ComboBox Algorithm = DialogDriver.Find<ComboBox>(Dlg, "CbBAlgorithm_1");
+                    Shown = Algorithm.SelectedIndex;
+                    if (NewIndex >= 0)
+                    {
+                        Algorithm.SelectedIndex = NewIndex;
+                        Assert.Equal("1,2,3,4", DialogDriver.Find<TextBox>(Dlg, "TxtAlgorithmContent_1").Text);
+                    }
+                    DialogDriver.Find<Button>(Dlg, "BtnCancel").PerformClick();
+                };
+                Application.Idle += Hook;
+                Assert.Equal(0, Api2.ShowTemperatureDriftDlg(Cfg));
+                return Shown;
+            }
+
+            Assert.Equal(0, ShowAndCancel(1));
+            Assert.Equal(0, ShowAndCancel(-1));
+        }
+
+        [Fact]
         public void J13_MissingFileGivesFalse()
         {
             using (TemperatureDriftDlg Dlg = new TemperatureDriftDlg())
