@@ -102,17 +102,7 @@ namespace IxroLio
 		{
 			if (this.IsValidData_Control(false))
 			{
-				Galralix_AlgorithmItem galralix_AlgorithmItem = new Galralix_AlgorithmItem();
-				galralix_AlgorithmItem.m_AlgorithmName = this.TxtAlgorithmName.Text.Trim();
-				galralix_AlgorithmItem.m_Note = this.TxtNote.Text.Trim();
-				string text = this.TxtAlgorithmContent.Text.Trim();
-				galralix_AlgorithmItem.m_AlgorithContent_Show = text;
-				// The stored form replaces commas with a marker first, then CRLF line breaks with
-				// a separator marker. OnBtnOK compares this stored form, not
-				// m_AlgorithContent_Show.
-				text = text.Replace(",", "@Galralix@");
-				galralix_AlgorithmItem.m_AlgorithContent = text.Replace("\r\n", "@GalralixSeparator@");
-				galralix_AlgorithmItem.LoadData();
+				Galralix_AlgorithmItem galralix_AlgorithmItem = this.GetAlgorithmItem_Control();
 				this.m_List_Galralix_AlgorithmItem_New.Add(galralix_AlgorithmItem);
 				ListViewItem value = new ListViewItem(string.Format("{0}", this.Lvw_Algorithm.Items.Count + 1), -1);
 				value.SubItems.Add(string.Format("{0}", galralix_AlgorithmItem.m_AlgorithmName));
@@ -131,14 +121,7 @@ namespace IxroLio
 		{
 			if (this.m_Index_Lvw_Algorithm >= 0 && this.IsValidData_Control(true))
 			{
-				Galralix_AlgorithmItem galralix_AlgorithmItem = new Galralix_AlgorithmItem();
-				galralix_AlgorithmItem.m_AlgorithmName = this.TxtAlgorithmName.Text.Trim();
-				galralix_AlgorithmItem.m_Note = this.TxtNote.Text.Trim();
-				string text = this.TxtAlgorithmContent.Text.Trim();
-				galralix_AlgorithmItem.m_AlgorithContent_Show = text;
-				text = text.Replace(",", "@Galralix@");
-				galralix_AlgorithmItem.m_AlgorithContent = text.Replace("\r\n", "@GalralixSeparator@");
-				galralix_AlgorithmItem.LoadData();
+				Galralix_AlgorithmItem galralix_AlgorithmItem = this.GetAlgorithmItem_Control();
 				this.m_List_Galralix_AlgorithmItem_New[this.m_Index_Lvw_Algorithm] = galralix_AlgorithmItem;
 				this.Lvw_Algorithm.Items[this.m_Index_Lvw_Algorithm].SubItems[1].Text = galralix_AlgorithmItem.m_AlgorithmName;
 				this.Lvw_Algorithm.Items[this.m_Index_Lvw_Algorithm].SubItems[2].Text = galralix_AlgorithmItem.m_Note;
@@ -263,11 +246,8 @@ namespace IxroLio
 				this.SetErrorDisplay(this.TxtAlgorithmName, "名称" + "：" + "数据不能为空！");
 				return false;
 			}
-			// 按OnBtnAdd的存储格式解析，空内容或任一行不是四个数即无效
-			Galralix_AlgorithmItem galralix_AlgorithmItem = new Galralix_AlgorithmItem();
-			galralix_AlgorithmItem.m_AlgorithContent = this.TxtAlgorithmContent.Text.Trim().Replace(",", "@Galralix@").Replace("\r\n", "@GalralixSeparator@");
-			galralix_AlgorithmItem.LoadData();
-			if (galralix_AlgorithmItem.m_IsDataDamaged)
+			// 按存储格式解析，空内容或任一行不是四个数即无效
+			if (this.GetAlgorithmItem_Control().m_IsDataDamaged)
 			{
 				this.SetErrorDisplay(this.TxtAlgorithmContent, "算法" + "：" + "每行须为 温度值1,温度值2,放大系数,阈值 四个数！");
 				return false;
@@ -281,6 +261,25 @@ namespace IxroLio
 				}
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// 按输入的名称、备注和算法内容新建算法
+		/// </summary>
+		private Galralix_AlgorithmItem GetAlgorithmItem_Control()
+		{
+			Galralix_AlgorithmItem galralix_AlgorithmItem = new Galralix_AlgorithmItem();
+			galralix_AlgorithmItem.m_AlgorithmName = this.TxtAlgorithmName.Text.Trim();
+			galralix_AlgorithmItem.m_Note = this.TxtNote.Text.Trim();
+			string text = this.TxtAlgorithmContent.Text.Trim();
+			galralix_AlgorithmItem.m_AlgorithContent_Show = text;
+			// The stored form replaces commas with a marker first, then CRLF line breaks with
+			// a separator marker. OnBtnOK compares this stored form, not
+			// m_AlgorithContent_Show.
+			text = text.Replace(",", "@Galralix@");
+			galralix_AlgorithmItem.m_AlgorithContent = text.Replace("\r\n", "@GalralixSeparator@");
+			galralix_AlgorithmItem.LoadData();
+			return galralix_AlgorithmItem;
 		}
 
 		private void SetErrorDisplay(TextBox TextBoxParam, string ErrorMsg)
