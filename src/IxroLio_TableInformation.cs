@@ -70,7 +70,12 @@ public class IxroLio_TableInformation : IDisposable
         String[] ArrayNullEnabled = m_NullEnabled.Split(m_ArraySeparator, StringSplitOptions.None);
 
         // Each list gets exactly m_ColCount entries; surplus split entries are ignored, and zero
-        // gives empty lists.
+        // gives empty lists. Entries from an earlier LoadData are dropped first.
+        m_ListColName.Clear();
+        m_ListColType.Clear();
+        m_ListNullEnabled.Clear();
+        m_ListColType_Int.Clear();
+        m_ListNullEnabled_Bool.Clear();
         for (int i = 0; i < m_ColCount; i++)
         {
             if (ArrayColName.Length > i)

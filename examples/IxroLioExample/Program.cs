@@ -16,7 +16,7 @@ class Program
 
     static int Main(string[] args)
     {
-        Api = new IxroLio_API((int)Enum_AlgorithmItem_DataSource.eOtherDataSource);
+        Api = new IxroLio_API((int)Enum_AlgorithmItem_DataSource.eAutoDebugSystem);
         Api.SetDataBaseParam(args.Length > 0 ? args[0] : "127.0.0.1,1433", "ExampleDb", "sa", "sa");
         if (!Check(Api.Connect(), "Connect") || !Check(Api.InitServer_Old(), "InitServer_Old"))
             return 1;

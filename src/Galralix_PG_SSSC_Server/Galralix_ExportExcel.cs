@@ -712,10 +712,12 @@ namespace Galralix_PG_SSSC_Server
         public int LoadImage(String path, HSSFWorkbook wb)
         {
             FileInfo fileInfo = new FileInfo(path);
-            FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
-            byte[] array = new byte[fileStream.Length];
-            fileStream.Read(array, 0, (int)fileStream.Length);
-            return wb.AddPicture(array, PictureType.JPEG);
+            using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
+            {
+                byte[] array = new byte[fileStream.Length];
+                fileStream.Read(array, 0, (int)fileStream.Length);
+                return wb.AddPicture(array, PictureType.JPEG);
+            }
         }
 
         /// <summary>

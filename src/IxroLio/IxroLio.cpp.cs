@@ -46,19 +46,15 @@ namespace IxroLio
         public unsafe char* m_Note;                // 备注信息 详细描述只有用户自己能够看懂
 
         /// <summary>
-        /// Pointer fields from m_Channel on are set to null. Nothing is allocated or freed, so
-        /// after Init the struct points to no memory, and whatever a pointer is later given must be
-        /// kept alive by its owner.
+        /// m_DateTimeStr gets the time text in memory from Marshal.StringToHGlobalUni, which the
+        /// owner frees with Marshal.FreeHGlobal. Pointer fields from m_Channel on are set to null,
+        /// and whatever a pointer is later given must be kept alive by its owner.
         /// </summary>
         public unsafe void Init()
         {
             DateTime MinTime = DateTime.Now;
             m_DateTime = MinTime;
-            char[] Time = m_DateTime.ToString("yyyy-MM-dd HH:mm:ss").ToCharArray();
-            for (int i = 0; i < Time.Length; i++)
-            {
-                m_DateTimeStr += Time[i];
-            }
+            m_DateTimeStr = (char*)Marshal.StringToHGlobalUni(m_DateTime.ToString("yyyy-MM-dd HH:mm:ss"));
 
             m_Channel = null;
             m_ProductID = null;

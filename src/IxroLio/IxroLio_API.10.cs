@@ -123,7 +123,6 @@ namespace IxroLio
                     SqlCommand sqlCom = new SqlCommand();
                     sqlCom.Connection = m_Galralix_SqlConnection;
                     sqlCom.CommandText = SQLStr;
-                    sqlCom.ExecuteNonQuery();
 
                     SqlDataAdapter sqlDA = new SqlDataAdapter(sqlCom);
                     sqlDA.Fill(DataTableParam);

@@ -293,7 +293,6 @@ namespace IxroLio
                     SqlCommand SqlCommandLocalVarible = new SqlCommand();
                     SqlCommandLocalVarible.Connection = m_Galralix_SqlConnection;
                     SqlCommandLocalVarible.CommandText =SQLStr;
-                    SqlCommandLocalVarible.ExecuteNonQuery();
                     SqlDataAdapter SqlDataAdapterLocalVarible = new SqlDataAdapter(SqlCommandLocalVarible);
                     SqlDataAdapterLocalVarible.Fill(DataTableParam);
                     return true;

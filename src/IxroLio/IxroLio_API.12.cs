@@ -345,7 +345,6 @@ namespace IxroLio
                 string SqlCommandStr = SQLStr;
 
                 ExeSqlCommand.CommandText = SqlCommandStr;
-                ExeSqlCommand.ExecuteNonQuery();
 
                 SqlDataAdapter sda = new SqlDataAdapter(ExeSqlCommand);
                 sda.Fill(DataTableParam);
@@ -383,7 +382,6 @@ namespace IxroLio
                     string SqlCommandStr = SQLStr;
 
                     ExeSqlCommand.CommandText = SqlCommandStr;
-                    ExeSqlCommand.ExecuteNonQuery();
 
                     SqlDataAdapter sda = new SqlDataAdapter(ExeSqlCommand);
                     sda.Fill(DataTableParam);
@@ -434,7 +432,7 @@ namespace IxroLio
                     SqlDataReader dataTable = ExeSqlCommand.ExecuteReader();
                     DataTableParam.Load(dataTable);
 
-                    ExeSqlCommand.Connection.Close();
+                    dataTable.Close();
 
                     return true;
                 }

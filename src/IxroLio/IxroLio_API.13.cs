@@ -18,32 +18,32 @@ namespace IxroLio
         {
             string AddStr = " (";
             AddStr += string.Format("'{0}',", ServerDataParam.m_DateTime.ToString("yyyy-MM-dd HH:mm:ss"));         //测试时间
-            AddStr += string.Format("'{0}',", ServerDataParam.m_Channel);                       //机台 
-            AddStr += string.Format("'{0}',", ServerDataParam.m_ProductID);                     //产品型号
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(ServerDataParam.m_Channel));                       //机台 
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(ServerDataParam.m_ProductID));                     //产品型号
 
             AddStr += string.Format("{0},", ServerDataParam.m_AxisCount);                       //扫描段数
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_AxisName));//扫描段名称
-            AddStr += string.Format("'{0}',", ServerDataParam.m_TestResult);                    //判断条件
-            AddStr += string.Format("'{0}',", ServerDataParam.m_OrderInformation);              //订单号
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_AxisName)));//扫描段名称
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(ServerDataParam.m_TestResult));                    //判断条件
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(ServerDataParam.m_OrderInformation));              //订单号
             AddStr += string.Format("{0},", ServerDataParam.m_TestType);                        //测试类型：0-MP;1-1st CP1;2-2nd CP1;3-CP2;4-FT;5-100%;6-Final QC;7-出货检
             AddStr += string.Format("{0},", ServerDataParam.m_TestWay);                         //测试方式：0-Single Cell;1-MIF
-            AddStr += string.Format("'{0}',", ServerDataParam.m_TestTemperature);               //测试温度
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(ServerDataParam.m_TestTemperature));               //测试温度
             AddStr += string.Format("{0},", ServerDataParam.m_TestResultCount);                 //测试结果项目数
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_TestResultName));   //测试结果项目名称 
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_TestResultData));   //测试结果项目值
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_TestResultName)));   //测试结果项目名称 
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_TestResultData)));   //测试结果项目值
             AddStr += string.Format("{0},", ServerDataParam.m_TestDataCount1);                  //测试数据项1数
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_TestDataName1));     //测试数据项目1名称 
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_TestDataData1));     //测试数据项目1值 
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_TestDataName1)));     //测试数据项目1名称 
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_TestDataData1)));     //测试数据项目1值 
             AddStr += string.Format("{0},", ServerDataParam.m_TestDataCount2);                  //测试数据项2数
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_TestDataName2));     //测试数据项目2名称 
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_TestDataData2));     //测试数据项目2值  
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_TestDataName2)));     //测试数据项目2名称 
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_TestDataData2)));     //测试数据项目2值  
             AddStr += string.Format("{0},", ServerDataParam.m_SectionCount);                    //段数
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_SectionName));       //段名  
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_SectionData));       //段数据  
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_SectionName)));       //段名  
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_SectionData)));       //段数据  
             AddStr += string.Format("{0},", ServerDataParam.m_ReserveDataCount);                //预备数据数
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_ReserveDataName));   //预备数据项名
-            AddStr += string.Format("'{0}',", GetStringFormListStr(ServerDataParam.m_ReserveDataData));   //预备数据
-            AddStr += string.Format("'{0}') ", ServerDataParam.m_Note);                          //备注信息
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_ReserveDataName)));   //预备数据项名
+            AddStr += string.Format("'{0}',", GetSQLStr_TextValue(GetStringFormListStr(ServerDataParam.m_ReserveDataData)));   //预备数据
+            AddStr += string.Format("'{0}') ", GetSQLStr_TextValue(ServerDataParam.m_Note));                          //备注信息
             
             return AddStr;
         }
@@ -53,16 +53,16 @@ namespace IxroLio
             string AddStr = " (";
             DateTime NowTime = DateTime.Now;
             AddStr += "'" + NowTime.ToString("yyyy-MM-dd HH:mm:ss") + "'" + ",";    //测试时间
-            AddStr += "'" + CC2S(ServerDataParam.m_Channel) + "'" + ",";            //机台 
-            AddStr += "'" + CC2S(ServerDataParam.m_ProductID) + "'" + ",";          //产品型号
+            AddStr += "'" + GetSQLStr_TextValue(CC2S(ServerDataParam.m_Channel)) + "'" + ",";            //机台 
+            AddStr += "'" + GetSQLStr_TextValue(CC2S(ServerDataParam.m_ProductID)) + "'" + ",";          //产品型号
 
             AddStr += string.Format("{0}", ServerDataParam.m_AxisCount) + ",";                          //扫描段数
             AddStr += GetStringFormArrayCPP(ServerDataParam.m_AxisName, ServerDataParam.m_AxisCount) + ",";  //扫描段名称
-            AddStr += "'" + CC2S(ServerDataParam.m_TestResult) + "'" + ",";                            //判断条件
-            AddStr += "'" + CC2S(ServerDataParam.m_OrderInformation) + "'" + ",";                      //订单号
+            AddStr += "'" + GetSQLStr_TextValue(CC2S(ServerDataParam.m_TestResult)) + "'" + ",";                            //判断条件
+            AddStr += "'" + GetSQLStr_TextValue(CC2S(ServerDataParam.m_OrderInformation)) + "'" + ",";                      //订单号
             AddStr += string.Format("{0}", ServerDataParam.m_TestType) + ",";                           //测试类型：0-MP;1-1st CP1;2-2nd CP1;3-CP2;4-FT;5-100%;6-Final QC;7-出货检
             AddStr += string.Format("{0}", ServerDataParam.m_TestWay) + ",";                            //测试方式：0-Single Cell;1-MIF
-            AddStr += "'" + CC2S(ServerDataParam.m_TestTemperature) + "'" + ",";                       //测试温度
+            AddStr += "'" + GetSQLStr_TextValue(CC2S(ServerDataParam.m_TestTemperature)) + "'" + ",";                       //测试温度
             AddStr += string.Format("{0}", ServerDataParam.m_TestResultCount) + ",";                    //测试结果项目数
             AddStr += GetStringFormArrayCPP(ServerDataParam.m_TestResultName, ServerDataParam.m_TestResultCount) + ",";  //测试结果项目名称 
             AddStr += GetStringFormArrayCPP(ServerDataParam.m_TestResultData, ServerDataParam.m_TestResultCount) + ",";  //测试结果项目值
@@ -78,7 +78,7 @@ namespace IxroLio
             AddStr += string.Format("{0}", ServerDataParam.m_ReserveDataCount) + ",";                   //预备数据数 
             AddStr += GetStringFormArrayCPP(ServerDataParam.m_ReserveDataName, ServerDataParam.m_ReserveDataCount) + ",";   //预备数据项名
             AddStr += GetStringFormArrayCPP(ServerDataParam.m_ReserveDataData, ServerDataParam.m_ReserveDataCount) + ",";   //预备数据
-            AddStr += "'" + CC2S(ServerDataParam.m_Note) + "'" + ") ";                                  //备注信息
+            AddStr += "'" + GetSQLStr_TextValue(CC2S(ServerDataParam.m_Note)) + "'" + ") ";                                  //备注信息
 
             return AddStr;
         }
@@ -94,11 +94,11 @@ namespace IxroLio
                 {
                     if (TIParam.m_ListColType[i] == "1" || TIParam.m_ListColType[i] == "2" || TIParam.m_ListColType[i] == "3")       //字符串类型时
                     {
-                        AddStr += string.Format("'{0}',", ArrayDataStr[i]);                 //添加带引号的字符串
+                        AddStr += string.Format("'{0}',", GetSQLStr_TextValue(ArrayDataStr[i]));                 //添加带引号的字符串
                     }
                     else if (TIParam.m_ListColType[i] == "4")                               //整型时
                     {
-                        AddStr += string.Format("{0},", ArrayDataStr[i]);                   //添加字符串
+                        AddStr += string.Format("{0},", GetSQLStr_IntValue(ArrayDataStr[i]));                   //添加字符串
                     }
                     else if (TIParam.m_ListColType[i] == "180"
                              || TIParam.m_ListColType[i] == "181"
@@ -111,7 +111,7 @@ namespace IxroLio
                     }
                     else
                     {
-                        AddStr += string.Format("'{0}',", ArrayDataStr[i]);                 //添加带引号的字符串
+                        AddStr += string.Format("'{0}',", GetSQLStr_TextValue(ArrayDataStr[i]));                 //添加带引号的字符串
                     }
                 }
                 else
@@ -168,11 +168,11 @@ namespace IxroLio
                         case 2:
                         case 3:
                             ConditionStr += string.Format("'{0}' ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                         case 4:
                             ConditionStr += string.Format("{0} ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_IntValue(ArrayDataStr[i]));
                             break;
                         case 180:
                         case 181:
@@ -185,7 +185,7 @@ namespace IxroLio
                             break;
                         default:
                             ConditionStr += string.Format("'{0}' ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                     }
                     ConditionStr += mStrCondition;
@@ -220,11 +220,11 @@ namespace IxroLio
                         case IxroLio_DataType.DT_DateTime:
                         case IxroLio_DataType.DT_Text:
                             ConditionStr += string.Format("'{0}' ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                         case IxroLio_DataType.DT_Int:
                             ConditionStr += string.Format("{0} ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_IntValue(ArrayDataStr[i]));
                             break;
                         case IxroLio_DataType.DT_Numeric18_0:
                         case IxroLio_DataType.DT_Numeric18_1:
@@ -237,7 +237,7 @@ namespace IxroLio
                             break;
                         default:
                             ConditionStr += string.Format("'{0}' ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                     }
                     ConditionStr += mStrCondition;
@@ -261,11 +261,11 @@ namespace IxroLio
                 case 2:
                 case 3:
                     ConditionStr += string.Format("'{0}' ",
-                        ColDataStr);
+                        GetSQLStr_TextValue(ColDataStr));
                     break;
                 case 4:
                     ConditionStr += string.Format("{0} ",
-                        ColDataStr);
+                        GetSQLStr_IntValue(ColDataStr));
                     break;
                 case 180:
                 case 181:
@@ -278,7 +278,7 @@ namespace IxroLio
                     break;
                 default:
                     ConditionStr += string.Format("'{0}' ",
-                        ColDataStr);
+                        GetSQLStr_TextValue(ColDataStr));
                     break;
             }
             if (ConditionStr.EndsWith(","))
@@ -297,11 +297,11 @@ namespace IxroLio
                 case IxroLio_DataType.DT_DateTime:
                 case IxroLio_DataType.DT_Text:
                     ConditionStr += string.Format("'{0}' ",
-                        ColDataStr);
+                        GetSQLStr_TextValue(ColDataStr));
                     break;
                 case IxroLio_DataType.DT_Int:
                     ConditionStr += string.Format("{0} ",
-                        ColDataStr);
+                        GetSQLStr_IntValue(ColDataStr));
                     break;
                 case IxroLio_DataType.DT_Numeric18_0:
                 case IxroLio_DataType.DT_Numeric18_1:
@@ -314,7 +314,7 @@ namespace IxroLio
                     break;
                 default:
                     ConditionStr += string.Format("'{0}' ",
-                        ColDataStr);
+                        GetSQLStr_TextValue(ColDataStr));
                     break;
             }
             if (ConditionStr.EndsWith(","))
@@ -342,11 +342,11 @@ namespace IxroLio
                            TIParam.m_ListColType[ArrayColIndex[i]] == "2" ||
                            TIParam.m_ListColType[ArrayColIndex[i]] == "3")       //字符串类型时
                 {
-                    ConditionStr += string.Format("'{0}' ", ArrayDataStr[i]); //添加带引号的字符串
+                    ConditionStr += string.Format("'{0}' ", GetSQLStr_TextValue(ArrayDataStr[i])); //添加带引号的字符串
                 }
                 else if (TIParam.m_ListColType[ArrayColIndex[i]] == "4")         //整型时
                 {
-                    ConditionStr += string.Format("{0} ", ArrayDataStr[i]);   //添加字符串
+                    ConditionStr += string.Format("{0} ", GetSQLStr_IntValue(ArrayDataStr[i]));   //添加字符串
                 }
                 else if (TIParam.m_ListColType[ArrayColIndex[i]] == "180"
                          || TIParam.m_ListColType[ArrayColIndex[i]] == "181"
@@ -359,7 +359,7 @@ namespace IxroLio
                 }
                 else
                 {
-                    ConditionStr += string.Format("'{0}' ", ArrayDataStr[i]); //添加带引号的字符串
+                    ConditionStr += string.Format("'{0}' ", GetSQLStr_TextValue(ArrayDataStr[i])); //添加带引号的字符串
                 }
                 ConditionStr += mStrCondition;
             }
@@ -385,11 +385,11 @@ namespace IxroLio
                            TIParam.m_ListColType[ArrayColIndex[i]] == "2" ||
                            TIParam.m_ListColType[ArrayColIndex[i]] == "3")       //字符串类型时
                 {
-                    ConditionStr += string.Format("'{0}',", ArrayDataStr[i]); //添加带引号的字符串
+                    ConditionStr += string.Format("'{0}',", GetSQLStr_TextValue(ArrayDataStr[i])); //添加带引号的字符串
                 }
                 else if (TIParam.m_ListColType[ArrayColIndex[i]] == "4")         //整型时
                 {
-                    ConditionStr += string.Format("{0},", ArrayDataStr[i]);   //添加字符串
+                    ConditionStr += string.Format("{0},", GetSQLStr_IntValue(ArrayDataStr[i]));   //添加字符串
                 }
                 else if (TIParam.m_ListColType[ArrayColIndex[i]] == "180"
                          || TIParam.m_ListColType[ArrayColIndex[i]] == "181"
@@ -402,7 +402,7 @@ namespace IxroLio
                 }
                 else
                 {
-                    ConditionStr += string.Format("'{0}',", ArrayDataStr[i]); //添加带引号的字符串
+                    ConditionStr += string.Format("'{0}',", GetSQLStr_TextValue(ArrayDataStr[i])); //添加带引号的字符串
                 }
             }
 
@@ -429,11 +429,11 @@ namespace IxroLio
                         case 2:
                         case 3:
                             ConditionStr += string.Format("'{0}',",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                         case 4:
                             ConditionStr += string.Format("{0},",
-                                ArrayDataStr[i]);
+                                GetSQLStr_IntValue(ArrayDataStr[i]));
                             break;
                         case 180:
                         case 181:
@@ -446,7 +446,7 @@ namespace IxroLio
                             break;
                         default:
                             ConditionStr += string.Format("'{0}',",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                     }
                     i++;
@@ -475,11 +475,11 @@ namespace IxroLio
                         case IxroLio_DataType.DT_DateTime:
                         case IxroLio_DataType.DT_Text:
                             ConditionStr += string.Format("'{0}',",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                         case IxroLio_DataType.DT_Int:
                             ConditionStr += string.Format("{0},",
-                                ArrayDataStr[i]);
+                                GetSQLStr_IntValue(ArrayDataStr[i]));
                             break;
                         case IxroLio_DataType.DT_Numeric18_0:
                         case IxroLio_DataType.DT_Numeric18_1:
@@ -492,7 +492,7 @@ namespace IxroLio
                             break;
                         default:
                             ConditionStr += string.Format("'{0}',",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                     }
                     i++;
@@ -515,11 +515,11 @@ namespace IxroLio
                 case IxroLio_DataType.DT_DateTime:
                 case IxroLio_DataType.DT_Text:
                     ConditionStr += string.Format("'{0}' ",
-                        ColDataStr);
+                        GetSQLStr_TextValue(ColDataStr));
                     break;
                 case IxroLio_DataType.DT_Int:
                     ConditionStr += string.Format("{0} ",
-                        ColDataStr);
+                        GetSQLStr_IntValue(ColDataStr));
                     break;
                 case IxroLio_DataType.DT_Numeric18_0:
                 case IxroLio_DataType.DT_Numeric18_1:
@@ -532,7 +532,7 @@ namespace IxroLio
                     break;
                 default:
                     ConditionStr += string.Format("'{0}' ",
-                        ColDataStr);
+                        GetSQLStr_TextValue(ColDataStr));
                     break;
             }
             if (ConditionStr.Trim().EndsWith(","))
@@ -551,11 +551,11 @@ namespace IxroLio
                 case 2:
                 case 3:
                     ConditionStr += string.Format("'{0}' ",
-                        ColDataStr);
+                        GetSQLStr_TextValue(ColDataStr));
                     break;
                 case 4:
                     ConditionStr += string.Format("{0} ",
-                        ColDataStr);
+                        GetSQLStr_IntValue(ColDataStr));
                     break;
                 case 180:
                 case 181:
@@ -568,7 +568,7 @@ namespace IxroLio
                     break;
                 default:
                     ConditionStr += string.Format("'{0}' ",
-                        ColDataStr);
+                        GetSQLStr_TextValue(ColDataStr));
                     break;
             }
             if (ConditionStr.Trim().EndsWith(","))
@@ -600,11 +600,11 @@ namespace IxroLio
                            TIParam.m_ListColType[ArrayColIndex[i]] == "2" ||
                            TIParam.m_ListColType[ArrayColIndex[i]] == "3")       //字符串类型时
                 {
-                    ConditionStr += string.Format("'{0}' ", ArrayDataStr[i]); //添加带引号的字符串
+                    ConditionStr += string.Format("'{0}' ", GetSQLStr_TextValue(ArrayDataStr[i])); //添加带引号的字符串
                 }
                 else if (TIParam.m_ListColType[ArrayColIndex[i]] == "4")         //整型时
                 {
-                    ConditionStr += string.Format("{0} ", ArrayDataStr[i]);   //添加字符串
+                    ConditionStr += string.Format("{0} ", GetSQLStr_IntValue(ArrayDataStr[i]));   //添加字符串
                 }
                 else if (TIParam.m_ListColType[ArrayColIndex[i]] == "180"
                          || TIParam.m_ListColType[ArrayColIndex[i]] == "181"
@@ -617,7 +617,7 @@ namespace IxroLio
                 }
                 else
                 {
-                    ConditionStr += string.Format("'{0}' ", ArrayDataStr[i]); //添加带引号的字符串
+                    ConditionStr += string.Format("'{0}' ", GetSQLStr_TextValue(ArrayDataStr[i])); //添加带引号的字符串
                 }
                 ConditionStr += mStrCondition;
             }
@@ -650,11 +650,11 @@ namespace IxroLio
                         case 2:
                         case 3:
                             ConditionStr += string.Format("'{0}' ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                         case 4:
                             ConditionStr += string.Format("{0} ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_IntValue(ArrayDataStr[i]));
                             break;
                         case 180:
                         case 181:
@@ -667,7 +667,7 @@ namespace IxroLio
                             break;
                         default:
                             ConditionStr += string.Format("'{0}' ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                     }
                     ConditionStr += mStrCondition;
@@ -702,11 +702,11 @@ namespace IxroLio
                         case IxroLio_DataType.DT_DateTime:
                         case IxroLio_DataType.DT_Text:
                             ConditionStr += string.Format("'{0}' ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                         case IxroLio_DataType.DT_Int:
                             ConditionStr += string.Format("{0} ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_IntValue(ArrayDataStr[i]));
                             break;
                         case IxroLio_DataType.DT_Numeric18_0:
                         case IxroLio_DataType.DT_Numeric18_1:
@@ -719,7 +719,7 @@ namespace IxroLio
                             break;
                         default:
                             ConditionStr += string.Format("'{0}' ",
-                                ArrayDataStr[i]);
+                                GetSQLStr_TextValue(ArrayDataStr[i]));
                             break;
                     }
                     ConditionStr += mStrCondition;
@@ -743,11 +743,11 @@ namespace IxroLio
                 case 2:
                 case 3:
                     ConditionStr += string.Format("'{0}' ",
-                        ColDataStr);
+                        GetSQLStr_TextValue(ColDataStr));
                     break;
                 case 4:
                     ConditionStr += string.Format("{0} ",
-                        ColDataStr);
+                        GetSQLStr_IntValue(ColDataStr));
                     break;
                 case 180:
                 case 181:
@@ -760,7 +760,7 @@ namespace IxroLio
                     break;
                 default:
                     ConditionStr += string.Format("'{0}' ",
-                        ColDataStr);
+                        GetSQLStr_TextValue(ColDataStr));
                     break;
             }
             if (ConditionStr.EndsWith(","))

@@ -163,6 +163,23 @@ namespace IxroLio
             return Value;
         }
 
+        // 字符串值写入SQL时单引号加倍
+        private string GetSQLStr_TextValue(string Str)
+        {
+            return (Str ?? "").Replace("'", "''");
+        }
+
+        // 整型列的值：是整数时原样写入，否则按加引号的字符串写入
+        private string GetSQLStr_IntValue(string Str)
+        {
+            long Value;
+            if (long.TryParse((Str ?? "").Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out Value))
+            {
+                return Value.ToString(CultureInfo.InvariantCulture);
+            }
+            return string.Format("'{0}'", GetSQLStr_TextValue(Str));
+        }
+
         public unsafe string CCToStr(char* CC)
         {
             string str = "";
@@ -411,7 +428,7 @@ namespace IxroLio
                     str = str.Substring(0, str.Length - this.m_Galralix_Separator.Length);
                 }
                 string str2 = "'";
-                return (str2 + str + str2);
+                return (str2 + GetSQLStr_TextValue(str) + str2);
             }
             return "''";
         }
@@ -537,7 +554,6 @@ namespace IxroLio
             Galralix_ServerData_Dot item = new Galralix_ServerData_Dot();
             DateTime now = DateTime.Now;
             item.m_DateTime = now;
-            now = DateTime.Now;
             item.m_DateTimeStr = now.ToString("yyyy-MM-dd HH:mm:ss");
             item.m_Channel = this.CC2S(num2.m_Channel);
             item.m_ProductID = this.CC2S(num2.m_ProductID);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
 using System.Resources;
@@ -72,18 +73,18 @@ namespace IxroLio
             {
                 m_Galralix_DataBaseAdress = "db-server.example";
                 m_Galralix_DataBaseName = "ProductDeliveryRecordingSystem";
-                m_Galralix_DataBaseUserName = "sa";
-                m_Galralix_DataBasePassword = "<DB_PASSWORD>";
-                m_Galralix_SqlConnectionString = "Data Source=db-server.example;Initial Catalog=ProductDeliveryRecordingSystem;User ID=sa;pwd=<DB_PASSWORD>";
+                m_Galralix_DataBaseUserName = GetDefaultSetting("DataBaseUserName");
+                m_Galralix_DataBasePassword = GetDefaultSetting("DataBasePassword");
+                this.SetConnectionString();
             }
             else
             {
                 m_Galralix_DataBaseAdress = "db-server.example";
                 m_Galralix_DataBaseName = "AutoDebugSystem";
-                m_Galralix_DataBaseUserName = "sa";
-                m_Galralix_DataBasePassword = "<DB_PASSWORD>";
+                m_Galralix_DataBaseUserName = GetDefaultSetting("DataBaseUserName");
+                m_Galralix_DataBasePassword = GetDefaultSetting("DataBasePassword");
 
-                m_Galralix_SqlConnectionString = "Data Source=db-server.example;Initial Catalog=AutoDebugSystem;User ID=sa;pwd=<DB_PASSWORD>";
+                this.SetConnectionString();
             }
 
 
@@ -151,10 +152,10 @@ namespace IxroLio
 
             m_Galralix_DataBaseAdress = "db-server.example";
             m_Galralix_DataBaseName = "AutoDebugSystem";
-            m_Galralix_DataBaseUserName = "sa";
-            m_Galralix_DataBasePassword = "<DB_PASSWORD>";
+            m_Galralix_DataBaseUserName = GetDefaultSetting("DataBaseUserName");
+            m_Galralix_DataBasePassword = GetDefaultSetting("DataBasePassword");
 
-            m_Galralix_SqlConnectionString = "Data Source=db-server.example;Initial Catalog=AutoDebugSystem;User ID=sa;pwd=<DB_PASSWORD>";
+            this.SetConnectionString();
 
             m_Galralix_SqlConnection = new SqlConnection();
 
@@ -204,6 +205,12 @@ namespace IxroLio
             Thread_UpDateAlgorithm_Server = new Event_UpDateAlgorithm_Server(OnEvent_UpDateAlgorithm_Server);
 
         }
+        // 默认的数据库账号和密码取自库旁的配置文件 IxroLio.dll.config (appSettings)
+        private static string GetDefaultSetting(string Key)
+        {
+            KeyValueConfigurationElement Element = ConfigurationManager.OpenExeConfiguration(typeof(IxroLio_API).Assembly.Location).AppSettings.Settings[Key];
+            return Element == null ? "" : Element.Value;
+        }
         /// <summary>
         /// Releasing resources only closes the connection. The SqlConnection object itself stays
         /// usable for a later Connect.
@@ -220,9 +227,9 @@ namespace IxroLio
         [return: MarshalAs(UnmanagedType.U1)]
         public bool InitSDK()
         {
-            // Only the eOtherDataSource type goes on to connect here; every other data source type
-            // returns true at once and never opens the connection or loads anything.
-            if (m_Galralix_DataSourceType != (int)Enum_AlgorithmItem_DataSource.eOtherDataSource)
+            // The database data source types go on to connect here; eOtherDataSource returns true
+            // at once and never opens the connection or loads anything.
+            if (m_Galralix_DataSourceType == (int)Enum_AlgorithmItem_DataSource.eOtherDataSource)
                 return true;
 
             // The stored connection string is copied onto the connection first, so any

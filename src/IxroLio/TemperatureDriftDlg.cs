@@ -662,10 +662,13 @@ namespace IxroLio
             }
             //强制触发布局计算而刷新ColumnStyles以适应控件具体显示情况
             TableLayoutColumnStyleCollection ColumnStylesCollection = this.TLP_TypeControl.ColumnStyles;
-            // The two 50% columns from the designer are replaced by a single 100% column.
+            // The two 50% columns from the designer are replaced by a single 100% column. The
+            // visible panel goes into that column and the hidden one into column 1.
             ColumnStylesCollection.Clear();
             ColumnStylesCollection.Add(new ColumnStyle(SizeType.Percent, 100));
             this.TLP_TypeControl.ColumnCount = ColumnStylesCollection.Count;
+            this.TLP_TypeControl.SetColumn(this.TLP_Templet, ExportType == 0 ? 0 : 1);
+            this.TLP_TypeControl.SetColumn(this.TLP_Content, ExportType == 0 ? 1 : 0);
         }
         private void OnBtnOutFilePath(object sender, EventArgs e)
         {

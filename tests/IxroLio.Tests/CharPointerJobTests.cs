@@ -171,9 +171,28 @@ namespace IxroLio.Tests
                 Assert.True(Api.DeleteDataEx(pFruit, 1, Cols, pDTypes, V + 5, true), Api.GetLastError());
                 fixed (char* pDelete = "DELETE FROM [Fruit] WHERE Qty = 11")
                     Assert.True(Api.DeleteDataEx(pFruit, pDelete), Api.GetLastError());
+
+                // a name with a quote, deleted by column index
+                Assert.True(Api.InsertData("Fruit", new[] { "bird's eye", "1", "1" }), Api.GetLastError());
+                fixed (char* pEye = "bird's eye")
+                {
+                    char** Eye = stackalloc char*[1];
+                    Eye[0] = pEye;
+                    Assert.True(Api.DeleteData(pFruit, 1, pNameI, Eye, true), Api.GetLastError());
+                }
+
+                // a statement given to the raw-SQL query forms runs once
+                fixed (char* pAdd = "UPDATE [Fruit] SET Qty = Qty + 1")
+                {
+                    Assert.True(Api.QueryData(pFruit, pAdd, ref Table), Api.GetLastError());
+                    Assert.True(Api.QueryData_String_SQLStr(pFruit, pAdd, ref Table), Api.GetLastError());
+                }
             }
             Assert.True(Api.QueryData_New("Fruit", "SELECT * FROM [Fruit]", ref Table), Api.GetLastError());
             Assert.Equal("fig", Col(Table, "Name"));
+            Assert.Equal("92", Col(Table, "Qty"));
+            // the shared connection stays open for the next call
+            Assert.Equal(1, Count(Api, "Fruit"));
         }
 
         [Fact]

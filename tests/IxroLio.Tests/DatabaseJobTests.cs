@@ -47,6 +47,8 @@ namespace IxroLio.Tests
             Assert.Equal("Data Source=" + m_Fixture.Address + ";Initial Catalog=数据库J1;User ID=sa;pwd=sa", Api.GetConnectionString());
             Assert.True(Api.Connect(), Api.GetLastError());
             Api.DisConnect();
+            // the constructors' default login is read from IxroLio.dll.config
+            Assert.Equal("Data Source=db-server.example;Initial Catalog=AutoDebugSystem;User ID=sa;pwd=<DB_PASSWORD>", new IxroLio_API().GetConnectionString());
         }
 
         [Fact]
@@ -81,6 +83,12 @@ namespace IxroLio.Tests
             Assert.Equal(Names, Info.m_ListColName);
             Assert.Equal(Types, Info.m_ListColType_Int);
             Assert.Equal(new[] { false, true, true }, Info.m_ListNullEnabled_Bool);
+            // loading a layout row again replaces the lists
+            DataTable Layout = null;
+            Assert.True(Api.QueryAllData("TabelInformation", ref Layout));
+            Info.LoadData(Layout.Rows[0]);
+            Assert.Equal(Names, Info.m_ListColName);
+            Assert.Equal(Types, Info.m_ListColType_Int);
 
             Assert.False(Api.CreateTable("Parts", 3, Names, Types));
             Assert.StartsWith("The Table Is Already Exist!", Api.GetLastError());
@@ -196,6 +204,12 @@ namespace IxroLio.Tests
             }
             Assert.True(Api.QueryAllData("Fruit", ref Table));
             Assert.Equal(new[] { "plum" }, Column(Table, "Name"));
+
+            // text with a quote is stored, updated and found as it is
+            Assert.True(Api.InsertData("Fruit", new[] { "O'Neil", "1", "1" }), Api.GetLastError());
+            Assert.True(Api.UpdateData("Fruit", new[] { 0 }, new[] { "it's" }, new[] { 0 }, new[] { "O'Neil" }, true), Api.GetLastError());
+            Assert.True(Api.QueryData("Fruit", new[] { 0 }, new[] { "it's" }, true, ref Table), Api.GetLastError());
+            Assert.Equal(new[] { "it's" }, Column(Table, "Name"));
         }
 
         [Fact]
@@ -237,6 +251,7 @@ namespace IxroLio.Tests
             Assert.Equal("WHERE Name='x'  or Count=2 ;", Api.GetSQLStr_Delete(new[] { "Name", "Count" }, new[] { 3, 4 }, new[] { "x", "2" }, false));
             Assert.Equal("Set Name='y' WHERE Count=2  or Price=1.5 ;",
                 Api.GetSQLStr_Update(new[] { "Name" }, new[] { 3 }, new[] { "y" }, new[] { "Count", "Price" }, new[] { 4, 182 }, new[] { "2", "1.5" }, false));
+            Assert.Equal("WHERE Name='O''Neil'  And Count='two' ;", Api.GetSQLStr_Condition(new[] { "Name", "Count" }, new[] { 3, 4 }, new[] { "O'Neil", "two" }, true));
             // a numeric column takes 0 for text that is not a number
             Assert.Equal("WHERE Price=0 ;", Api.GetSQLStr_Condition("Price", 182, "abc"));
             Assert.Equal(3, Api.GetDataTypeValue(999));
@@ -256,6 +271,7 @@ namespace IxroLio.Tests
             Dot.m_TestDataCount1 = 2;
             Dot.m_TestDataName1 = new List<string> { "25", "85" };
             Dot.m_TestDataData1 = new List<string> { "1.0", "1.5" };
+            Dot.m_Note = "operator's note";
             return Dot;
         }
 
@@ -263,14 +279,14 @@ namespace IxroLio.Tests
         public void J5_InsertDataByTestRecordStruct()
         {
             IxroLio_API Api = m_Fixture.Ready("J5s");
-            fixed (char* pChannel = "2", pProductID = "1806260009", pX = "X", pResult = "PASS", pEmpty = "")
+            fixed (char* pChannel = "2", pProductID = "1806260009", pX = "X'", pResult = "PASS", pEmpty = "", pNote = "it's")
             {
                 char** pAxis = stackalloc char*[1];
                 pAxis[0] = pX;
                 var Data = new Galralix_ServerData
                 {
                     m_Channel = pChannel, m_ProductID = pProductID, m_AxisCount = 1, m_AxisName = pAxis, m_TestResult = pResult,
-                    m_OrderInformation = pEmpty, m_TestTemperature = pEmpty, m_Note = pEmpty, m_TestType = 1, m_TestWay = 1,
+                    m_OrderInformation = pEmpty, m_TestTemperature = pEmpty, m_Note = pNote, m_TestType = 1, m_TestWay = 1,
                 };
                 Assert.True(Api.InsertData((IntPtr)(&Data)), Api.GetLastError());
             }
@@ -278,6 +294,13 @@ namespace IxroLio.Tests
             Assert.True(Api.QueryAllData("AutoDebugRecord_201806", ref Table), Api.GetLastError());
             Assert.Equal("1806260009", Table.Rows[0]["ProductID"]);
             Assert.Equal("PASS", Table.Rows[0]["TestResult"]);
+            Assert.Equal("X'", Table.Rows[0]["AxisName"]);
+            Assert.Equal("it's", Table.Rows[0]["Note"]);
+
+            var Fresh = new Galralix_ServerData();
+            Fresh.Init();
+            Assert.Equal(Fresh.m_DateTime.ToString("yyyy-MM-dd HH:mm:ss"), Api.CC2S(Fresh.m_DateTimeStr));
+            System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)Fresh.m_DateTimeStr);
         }
 
         [Fact]
@@ -302,6 +325,7 @@ namespace IxroLio.Tests
             DataTable Table = null;
             Assert.True(Api.QueryAllData("AutoDebugRecord", ref Table));
             Assert.Equal(new[] { "P-1" }, Column(Table, "ProductID"));
+            Assert.Equal(new[] { "operator's note" }, Column(Table, "Note"));
         }
     }
 }

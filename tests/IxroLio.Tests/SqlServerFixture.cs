@@ -36,10 +36,10 @@ namespace IxroLio.Tests
             Port = int.Parse(m_Process.StandardOutput.ReadLine().Trim());
         }
 
-        /// <summary>An API of the eOtherDataSource kind pointed at the stand-in, not yet connected.</summary>
+        /// <summary>An API of the eAutoDebugSystem kind pointed at the stand-in, not yet connected.</summary>
         public IxroLio_API NewApi(string DataBaseName)
         {
-            var Api = new IxroLio_API((int)Enum_AlgorithmItem_DataSource.eOtherDataSource);
+            var Api = new IxroLio_API((int)Enum_AlgorithmItem_DataSource.eAutoDebugSystem);
             Api.SetDataBaseParam(Address, DataBaseName, "sa", "sa");
             return Api;
         }

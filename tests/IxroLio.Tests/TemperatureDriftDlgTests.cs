@@ -83,6 +83,10 @@ namespace IxroLio.Tests
                     Assert.Equal(2, Tools.Items.Count);
                     Assert.Single(DialogDriver.Find<ListView>(Dlg, "Lvw_ProductID").Items.Cast<ListViewItem>());
                     Assert.Equal("1,2,3,4", DialogDriver.Find<TextBox>(Dlg, "TxtAlgorithmContent_1").Text);
+                    // 计算模式下内容面板占满整个宽度
+                    TableLayoutPanel TypeControl = DialogDriver.Find<TableLayoutPanel>(Dlg, "TLP_TypeControl");
+                    TableLayoutPanel Content = DialogDriver.Find<TableLayoutPanel>(Dlg, "TLP_Content");
+                    Assert.Equal(TypeControl.ClientSize.Width, Content.Width + Content.Margin.Horizontal);
                     // 工装1先加入分单2，再加入分单1时从分单2移走
                     DialogDriver.Find<Button>(Dlg, "BtnAdd_2").PerformClick();
                     Tools.Items[0].Selected = true;
