@@ -232,10 +232,11 @@ namespace IxroLio
             if (m_Galralix_DataSourceType == (int)Enum_AlgorithmItem_DataSource.eOtherDataSource)
                 return true;
 
-            // The stored connection string is copied onto the connection first, so any
+            // The stored connection string is copied onto a closed connection first, so any
             // SetConnectionString or SetDataBaseParam call must come before InitSDK to take
-            // effect.
-            m_Galralix_SqlConnection.ConnectionString = m_Galralix_SqlConnectionString;
+            // effect. An open connection can't take a new string and is used as it is.
+            if (m_Galralix_SqlConnection.State != ConnectionState.Open)
+                m_Galralix_SqlConnection.ConnectionString = m_Galralix_SqlConnectionString;
 
             // The steps run in order and stop at the first failure: connect, then make sure the
             // results table exists, then load the algorithm items. A false result leaves the

@@ -70,6 +70,7 @@ namespace IxroLio.Tests
             Assert.True(Api.IsSQLTable_Exist("OperationResult"));
             Assert.True(Api.IsSQLTable_Exist("TabelInformation"));
             Assert.Empty(Api.GetListTableName_TI());
+            Assert.True(Api.InitSDK(), Api.GetLastError());
             Assert.False(m_Fixture.NewApi("J2").InitServer_Old());
         }
 
